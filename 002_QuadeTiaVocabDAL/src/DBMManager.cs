@@ -1,0 +1,75 @@
+using System;
+using System.Collections.Generic;
+using QuadeTia.Vocab.Domain.BOs.DTOs;
+using System.Data.SQLite;
+using QuadeTia.Vocab.Framework_Extensions;
+using QuadeTia.Vocab.Domain.Repositories;
+
+namespace QuadeTia.Vocab.DAL
+{
+    public class DBMManager : IDbManager
+    {
+        readonly string ConnectionString;
+
+        public static string GetSQLConnectionString(string dbFilePath)
+        {
+            return string.Format("Data Source={0};Version=3;", dbFilePath);
+        }
+
+        public DBMManager(string dbFilePath)
+        {
+            // Builds the same string as GetSQLConnectionString.
+            this.ConnectionString=string.Format("Data Source={0};Version=3;", dbFilePath);
+        }
+
+        /// <summary>
+        /// Failures are returned as a false TaskResult with the exception message, never thrown.
+        /// </summary>
+        public TaskResult VacuumDatabase()
+        {
+            try
+            {
+                ExecuteNonQuery("VACUUM");
+                return new TaskResult(true, "Successfully executed VACUMM Command");
+            }
+            catch (Exception exc)
+            {
+                return new TaskResult(false,"Error executing VACUUM Command. "+exc.Message);
+            }
+        }
+
+        private void ExecuteNonQuery(string sql)
+        {
+            using (SQLiteConnection aConn = new SQLiteConnection(ConnectionString))
+            {
+                aConn.Open();
+
+                using (SQLiteCommand aCommand = new SQLiteCommand(aConn))
+                {
+                    aCommand.CommandText = sql;
+                    aCommand.ExecuteNonQuery();
+                }
+                aConn.Close();
+            }
+        }
+
+        /// <summary>
+        /// Null input becomes an empty string; the result is never longer than length characters.
+        /// </summary>
+        public static string PrepareStringForSQLQuery(string str, int length)
+        {
+            string aStr = str ?? "";
+            // Quotes are doubled before truncation, so length limits the escaped text, not the
+            // input.
+            aStr = aStr.Replace("'", "''");
+            if (aStr.Length > length)
+                aStr = aStr.Substring(0, length);
+            // Truncating can cut a doubled quote in half, so a trailing '' pair or a lone trailing
+            // ' is dropped to keep the result from ending in an unpaired quote. Example: "ab'"
+            // with length 3 becomes "ab''", is cut to "ab'", then trimmed to "ab".
+            if (aStr.EndsWith("''")) aStr = aStr.Remove(aStr.Length - 2);
+            if (aStr.EndsWith("'")) aStr = aStr.Remove(aStr.Length - 1);
+            return aStr;
+        }
+    }
+}

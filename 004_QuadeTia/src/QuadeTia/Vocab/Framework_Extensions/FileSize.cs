@@ -1,0 +1,45 @@
+namespace QuadeTia.Vocab.Framework_Extensions
+{
+    /// <summary>
+    /// Chooses the largest unit whose value exceeds 1. For example, 1536 bytes gives 1.5 KB and
+    /// 3145728 bytes gives 3 MB.
+    /// </summary>
+    public class FileSize
+    {
+        #region Constructor
+        public FileSize(long sizeInBytes)
+        {
+            this.Bytes = sizeInBytes;
+            this.KilloBytes = sizeInBytes / 1024.00;
+            this.MegaBytes = sizeInBytes / 1048576.00;
+        }
+        #endregion
+
+        #region Public properties
+        public long Bytes { get; private set; }
+        double MegaBytes { get; set; }
+        double KilloBytes { get; set; }
+        #endregion
+
+        #region object override
+        public override string ToString()
+        {
+            // Exactly 1 MB (1048576 bytes) is not greater than 1, so it is shown as 1024 KB.
+            if (this.MegaBytes > 1)
+            {
+                double mb = this.MegaBytes;
+                return mb.ToString("#.##") + " MB";
+            }
+            else if (this.KilloBytes > 1)
+            {
+                return this.KilloBytes.ToString("#.##") + " KB";
+            }
+            else
+            {
+                // Zero and negative sizes also land here, for example "0 B".
+                return Bytes + " B";
+            }
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,29 @@
+namespace mshtml
+{
+    using System;
+    using System.Runtime.InteropServices;
+
+    /// <summary>
+    /// These declarations carry only the members the code calls. Each DispId and the member order
+    /// must match the COM interface, or the calls reach the wrong slot.
+    /// </summary>
+    [ComImport, TypeIdentifier, Guid("3050F220-98B5-11CF-BB82-00AA00BDCE0B")]
+    public interface IHTMLTxtRange
+    {
+        string text { [DispId(0x3ec)] [return: MarshalAs(UnmanagedType.BStr)] get; [DispId(0x3ec)] [param: In] [param: MarshalAs(UnmanagedType.BStr)] set; }
+    }
+
+    [ComImport, Guid("3050F25A-98B5-11CF-BB82-00AA00BDCE0B"), TypeIdentifier]
+    public interface IHTMLSelectionObject
+    {
+        [DispId(0x3e9)]
+        [return: MarshalAs(UnmanagedType.IDispatch)]
+        object createRange();
+    }
+
+    [ComImport, Guid("332C4425-26CB-11D0-B483-00C04FD90119"), TypeIdentifier]
+    public interface IHTMLDocument2 : IHTMLDocument
+    {
+        IHTMLSelectionObject selection { [DispId(0x3f9)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+    }
+}

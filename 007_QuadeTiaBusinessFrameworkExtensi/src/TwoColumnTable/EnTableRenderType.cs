@@ -1,0 +1,9 @@
+namespace QuadeTia.Business.FrameworkExtensions.TwoColumnTable
+{
+    public enum EnTableRenderType
+    {
+        Div,
+        Table,
+    }
+
+}

@@ -1,0 +1,122 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using System.IO;
+using System.Runtime.Serialization;
+using System.Xml;
+namespace QuadeTia.StringFilter
+{
+
+    public class RegexScript : List<RegexFilter>
+    {
+        public void ToFile(string fileName)
+        {
+            DataContractSerializer dcs = new DataContractSerializer(typeof(RegexScript));
+            using (Stream s = File.Create(fileName))
+            {
+                dcs.WriteObject(s, this);
+            }
+        }
+
+        public string ToXML()
+        {
+
+            DataContractSerializer dcs = new DataContractSerializer(typeof(RegexScript));
+            using (MemoryStream ms = new MemoryStream())
+            {
+                XmlWriterSettings settings = new XmlWriterSettings()
+                {
+                    Indent = true,
+                    OmitXmlDeclaration = false
+                };
+                XmlWriter xw = XmlWriter.Create(ms, settings);
+                try
+                {
+                    dcs.WriteObject(xw, this);
+                    // The writer must be closed before the buffer is read, or buffered output may
+                    // not have reached the stream.
+                    xw.Close();
+                }
+                finally
+                {
+                    if (xw != null)
+                        ((IDisposable)xw).Dispose();
+                }
+                ms.Close();
+                // GetBuffer returns the whole backing array, including any byte-order mark and
+                // unused zero bytes past the written length.
+                string aString = Encoding.UTF8.GetString(ms.GetBuffer());
+                // Drops everything before the first '<' (char 60), which removes a leading
+                // byte-order mark.
+                aString = aString.Substring(aString.IndexOf(Convert.ToChar(60)));
+                // Cuts after the last '>' (char 62), which removes the trailing zero padding left
+                // in the buffer.
+                aString = aString.Substring(0, aString.LastIndexOf(Convert.ToChar(62)) + 1);
+                return aString;
+            }
+        }
+
+        public static RegexScript Load(string fileName)
+        {
+            try
+            {
+                DataContractSerializer dcs = new DataContractSerializer(typeof(RegexScript));
+                using (Stream s = File.OpenRead(fileName))
+                {
+                    var aRegexScript = (RegexScript)dcs.ReadObject(s);
+                    return aRegexScript;
+                }
+            }
+            catch
+            {
+                // Any failure, such as a missing file or bad content, yields null rather than an
+                // exception.
+                return null;
+            }
+
+        }
+
+        public static RegexScript LoadXML(string xmlString)
+        {
+            try
+            {
+                // Null or empty input returns null without trying to parse.
+                if (string.IsNullOrEmpty(xmlString))
+                    return null;
+                DataContractSerializer dcs = new DataContractSerializer(typeof(RegexScript));
+                using (StringReader stringReader = new StringReader(xmlString))
+                {
+                    using (XmlTextReader reader = new XmlTextReader(stringReader))
+                    {
+                        // DTDs are refused and no resolver is set, so the reader never loads
+                        // external entities.
+                        reader.DtdProcessing = DtdProcessing.Prohibit;
+                        reader.XmlResolver = null;
+                        var aRegexScript = (RegexScript)dcs.ReadObject(reader);
+                        reader.Close();
+
+                        return aRegexScript;
+                    }
+                }
+            }
+            catch
+            {
+                return null;
+            }
+        }
+
+        public string ApplyFilter(string subject)
+        {
+            // Filters run in list order, each on the previous result. An empty list returns the
+            // subject unchanged.
+            return this.Aggregate<RegexFilter, string>(subject, (current, aRegexFilter) => aRegexFilter.ApplyFilter(current));
+
+        }
+    }
+
+ 
+
+
+
+}
