@@ -444,7 +444,7 @@ namespace QuadeTia.Vocab.App_Services
                 sheet.SetColumnWidth(columnIndex, 3840);
 
             HSSFFont headerFont = (HSSFFont)workbook.CreateFont();
-            headerFont.Color = HSSFColor.BLACK.index;
+            headerFont.Color = HSSFColor.Black.Index;
             // 700 is the bold font weight.
             headerFont.Boldweight = 700;
 

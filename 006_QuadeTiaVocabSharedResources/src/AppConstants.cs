@@ -6,8 +6,8 @@ namespace QuadeTia.Vocab.SharedResources
     {
         private const String DatabaseFileName = "QuadeTiaVocab.s3db";
 
-        static readonly String CompanyDataFolder = String.Format("{0}\\{1}", Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData),"QuadeTia");
-        public static readonly string TheAppDataFolderPath = String.Format(@"{0}\{1}", CompanyDataFolder,"Vocabulary Builder");
-        public static readonly String DictionaryDatabaseFilePath = String.Format(@"{0}\{1}", TheAppDataFolderPath, DatabaseFileName);
+        static readonly String CompanyDataFolder = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData),"QuadeTia");
+        public static readonly string TheAppDataFolderPath = System.IO.Path.Combine(CompanyDataFolder,"Vocabulary Builder");
+        public static readonly String DictionaryDatabaseFilePath = System.IO.Path.Combine(TheAppDataFolderPath, DatabaseFileName);
     }
 }

@@ -5,7 +5,7 @@ namespace QuadeTia.Vocab.Domain.BOs
     /// </summary>
     public enum ExcelWorkTypes
     {
-        Import = 0,
-        Export=1
+        ImportToDictionary = 0,
+        ExportFromDictionary=1
     }
 }

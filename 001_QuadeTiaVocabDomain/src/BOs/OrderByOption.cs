@@ -5,7 +5,7 @@ namespace QuadeTia.Vocab.Domain.BOs
     /// </summary>
     public enum OrderByOption
     {
-        Alphabatical=0,
+        AlphabeticalOrder=0,
         Random=1
     }
 }

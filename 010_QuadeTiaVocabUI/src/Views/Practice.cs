@@ -119,7 +119,7 @@ namespace QuadeTia.Vocab.UI.Views
             questionGenerator.RunWorkerCompleted += new RunWorkerCompletedEventHandler(questionGenerator_RunWorkerCompleted);
             QuestionGenerationQuery query = new QuestionGenerationQuery()
             {
-                OrderBy = chkQuestionRandomFromDictionary.Checked ? Domain.BOs.OrderByOption.Random : Domain.BOs.OrderByOption.Alpabetically,
+                OrderBy = chkQuestionRandomFromDictionary.Checked ? Domain.BOs.OrderByOption.Random : Domain.BOs.OrderByOption.AlphabeticalOrder,
                 DontRepeatPreviousQuestions = chkDontRepeatPreviousQ.Checked,
                 NotLearnedOnly = chkQuestionNonLearnedOnly.Checked,
                 FavouritesOnly = chkQuestionFavouritesOnly.Checked,
