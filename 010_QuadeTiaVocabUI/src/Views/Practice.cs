@@ -12,7 +12,6 @@ using QuadeTia.Vocab.UI.UILogic;
 using QuadeTia.Vocab.Domain.BOs.DTOs;
 using QuadeTia.Vocab.Domain.BOs.Entities;
 using QuadeTia.Vocab.Domain.Services;
-using QuadeTia.Vocab.Domain.Services.Impl;
 using QuadeTia.Vocab.UI.Views.Dialogs;
 
 namespace QuadeTia.Vocab.UI.Views
