@@ -24,9 +24,9 @@ namespace QuadeTia.SmartDialogControls.Infrastructure.EmbeddingLogic
             string contentType = getContentType(resource);
 
             Stream stream = typeof(ZI68343PRE3243Controller).Assembly.GetManifestResourceStream(resourceName);
-            stream = alterContentOfEmbeddedResource(resource, stream);
             // A missing resource makes GetManifestResourceStream return null, which becomes a 404.
             if (stream == null) return new HttpStatusCodeResult(404);
+            stream = alterContentOfEmbeddedResource(resource, stream);
             return File(stream, contentType);
         }
 
