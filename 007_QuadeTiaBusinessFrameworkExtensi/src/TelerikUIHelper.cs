@@ -9,7 +9,7 @@ using System.Web.Mvc;
 using Telerik.Web.Mvc;
 using Telerik.Web.Mvc.Extensions;
 using QuadeTia.Business.FrameworkExtensions.ActionResults;
-using QuadeTia.Business.FrameworkExtensions.BrowsingHelpers;
+using QuadeTia.SmartDialogControls.Infrastructure;
 
 namespace QuadeTia.Business.FrameworkExtensions
 {
