@@ -9,6 +9,7 @@ using System.Text.RegularExpressions;
 using System.Web.Mvc;
 using QuadeTia.Business.FrameworkExtensions.Properties;
 using QuadeTia.Utils;
+using QuadeTia.Vocab.Domain.BOs.DTOs;
 
 namespace QuadeTia.Business.FrameworkExtensions
 {

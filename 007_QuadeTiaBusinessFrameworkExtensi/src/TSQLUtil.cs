@@ -5,6 +5,8 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Reflection;
 using System.Text;
+using QuadeTia.Vocab.Domain.BOs.DTOs;
+using QuadeTia.Vocab.Framework_Extensions;
 
 namespace QuadeTia.Business.FrameworkExtensions {
     public class TSQLUtil : IDisposable{

@@ -1,6 +1,7 @@
 namespace QuadeTia.Business.FrameworkExtensions.WebResourceManager
 {
     using System.IO;
+    using QuadeTia.SmartDialogControls.Infrastructure;
 
     public class Icons
     {
@@ -773,7 +774,7 @@ namespace QuadeTia.Business.FrameworkExtensions.WebResourceManager
         {
             if (extension == null)
                 return null;
-            extension = extension.ToLower();
+            extension = "." + extension.ToLower().TrimStart('.');
             string urlRelative;
             switch (extension)
             {

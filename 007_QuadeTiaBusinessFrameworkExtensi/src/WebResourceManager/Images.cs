@@ -1,5 +1,6 @@
 namespace QuadeTia.Business.FrameworkExtensions.WebResourceManager
 {
+    using QuadeTia.SmartDialogControls.Infrastructure;
     public class Images
     {
         static ImageInfo _loading;
