@@ -38,6 +38,31 @@ namespace QuadeTia.Vocab.DAL
             }
         }
 
+        /// <summary>
+        /// Creates the folder and a new, empty database file at dbFilePath from the embedded
+        /// Schema.sql. An existing database is left as it is and reported as a failure.
+        /// </summary>
+        public static TaskResult CreateDatabase(string dbFilePath)
+        {
+            try
+            {
+                if (System.IO.File.Exists(dbFilePath))
+                    return new TaskResult(false, "The database file already exists: " + dbFilePath);
+                string folder = System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(dbFilePath));
+                System.IO.Directory.CreateDirectory(folder);
+                string schema;
+                using (var stream = typeof(DBMManager).Assembly.GetManifestResourceStream("QuadeTia.Vocab.DAL.Schema.sql"))
+                using (var reader = new System.IO.StreamReader(stream))
+                    schema = reader.ReadToEnd();
+                new DBMManager(dbFilePath).ExecuteNonQuery(schema);
+                return new TaskResult(true, "Created the database " + dbFilePath);
+            }
+            catch (Exception exc)
+            {
+                return new TaskResult(false, "Error creating the database. " + exc.Message);
+            }
+        }
+
         private void ExecuteNonQuery(string sql)
         {
             using (SQLiteConnection aConn = new SQLiteConnection(ConnectionString))
