@@ -532,7 +532,7 @@ namespace QuadeTia.Vocab.DAL
 
                     using (var cmd = new System.Data.SQLite.SQLiteCommand(
                         string.Format("select * from dictionary where Word ='{0}'",
-                                      word.Replace("'", "''")), cnn))
+                                      word.Replace("'", "")), cnn))
                     {
                         using (var dr = cmd.ExecuteReader())
                         {
