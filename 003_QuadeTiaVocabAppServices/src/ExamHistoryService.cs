@@ -131,8 +131,6 @@ namespace QuadeTia.Vocab.App_Services
                 }
                 else
                 {
-                    // Without negative marking the score stays 0, so the returned Score only
-                    // carries a value when negative marking is applied.
                     temp = Convert.ToDecimal(total_Correct) * Convert.ToDecimal(100) / Convert.ToDecimal(questions.Length);
                 }
             }
@@ -160,7 +158,7 @@ namespace QuadeTia.Vocab.App_Services
                            ResultHTML = result,
                            CorrectedWords = correctedWords,
                            WrongAnsweredWords = wrongAnsweredWords,
-                           Score = score
+                           Score = temp
                        };
         }
     }
