@@ -201,11 +201,10 @@ namespace QuadeTia.Vocab.Framework_Extensions
 
                 try
                 {
-                    // This overwrites the abbreviation-expanded text with a version built from the
-                    // raw example sentence, so abbreviations there are not expanded. The word is
-                    // not regex-escaped, so a word with pattern characters can throw, and the
-                    // catch then keeps the expanded text.
-                    emphasisedExampleSentence = Regex.Replace(exampleSentence, string.Format("({0}[a-z]+)", TextUtils.ToUpperWord(word)), @"<emphasis level=""strong"">$1</emphasis>", RegexOptions.IgnoreCase | RegexOptions.Multiline | RegexOptions.Singleline);
+                    // Emphasises the word and its forms in the abbreviation-expanded text. The
+                    // word is not regex-escaped, so a word with pattern characters can throw, and
+                    // the catch then keeps the expanded text.
+                    emphasisedExampleSentence = Regex.Replace(emphasisedExampleSentence, string.Format("({0}[a-z]*)", TextUtils.ToUpperWord(word)), @"<emphasis level=""strong"">$1</emphasis>", RegexOptions.IgnoreCase | RegexOptions.Multiline | RegexOptions.Singleline);
                 }
                 catch { }
                 
