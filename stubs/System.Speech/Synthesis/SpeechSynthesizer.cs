@@ -16,7 +16,7 @@ using System.Threading;
 
 namespace System.Speech.Synthesis
 {
-    public class SpeechSynthesizer
+    public class SpeechSynthesizer : IDisposable
     {
         private const string WavDirVariable = "SPEECH_WAV_DIR";
 
@@ -32,6 +32,7 @@ namespace System.Speech.Synthesis
         private VoiceInfo _voice;
         private int _rate;
         private int _volume = 100;
+        private volatile bool _disposed;
 
         public event EventHandler<SpeakCompletedEventArgs> SpeakCompleted;
 
@@ -110,6 +111,13 @@ namespace System.Speech.Synthesis
                 aUtterance.Cancelled = true;
                 Complete(aUtterance, null);
             }
+        }
+
+        // Stops speaking and drops what waits, without raising SpeakCompleted any more.
+        public void Dispose()
+        {
+            _disposed = true;
+            SpeakAsyncCancelAll();
         }
 
         private static bool IsUsable(VoiceInfo voice)
@@ -197,6 +205,11 @@ namespace System.Speech.Synthesis
 
         private void Complete(Utterance utterance, Exception error)
         {
+            if (_disposed)
+            {
+                utterance.Operation.OperationCompleted();
+                return;
+            }
             var args = new SpeakCompletedEventArgs(error, utterance.Cancelled);
             utterance.Operation.PostOperationCompleted(aState => SpeakCompleted?.Invoke(this, (SpeakCompletedEventArgs)aState), args);
         }
