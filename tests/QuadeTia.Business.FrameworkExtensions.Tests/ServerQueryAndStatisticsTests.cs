@@ -1,0 +1,36 @@
+using System;
+using System.Collections.Generic;
+using Xunit;
+
+namespace QuadeTia.Business.FrameworkExtensions.Tests
+{
+    public class ServerQueryAndStatisticsTests
+    {
+        [Fact]
+        public void Registered_data_is_found_by_its_token_until_it_expires()
+        {
+            Guid token = Guid.NewGuid(), expiring = Guid.NewGuid(), later = Guid.NewGuid();
+            ServerQueryManager.RegisterData(token, new Dictionary<string, object> { { "first", 1 }, { "second", 2 } });
+            Assert.Equal(2, ServerQueryManager.GetData(token)["second"]);
+            Assert.Equal(1, ServerQueryManager.GetSingleData(token));
+            Assert.Null(ServerQueryManager.GetData(Guid.NewGuid()));
+            Assert.Null(ServerQueryManager.GetSingleData(Guid.NewGuid()));
+
+            // expired records are dropped when the next record is registered
+            ServerQueryManager.RegisterData(expiring, "k", "old", DateTime.Now.AddSeconds(-1));
+            Assert.Equal("old", ServerQueryManager.GetSingleData(expiring));
+            ServerQueryManager.RegisterData(later, "k", "new");
+            Assert.Null(ServerQueryManager.GetData(expiring));
+            Assert.Equal("new", ServerQueryManager.GetSingleData(later));
+            Assert.Equal(1, ServerQueryManager.GetSingleData(token));
+        }
+
+        [Fact]
+        public void Standard_deviation_is_the_population_one()
+        {
+            Assert.Equal(2.0, new[] { 2, 4, 4, 4, 5, 5, 7, 9 }.StandardDeviation(), 10);
+            Assert.Equal(0.5m, new[] { 1m, 2m }.StandardDeviation());
+            Assert.Equal(0.0, new[] { 3 }.StandardDeviation());
+        }
+    }
+}
