@@ -7,3 +7,5 @@ export XDG_CONFIG_HOME="$(mktemp -d)"
 trap 'rm -rf "$XDG_CONFIG_HOME"' EXIT
 dotnet build QuadeTia.sln
 xvfb-run -a dotnet test QuadeTia.sln --no-build
+# The smart dialog controls' client script (part 009), in jsdom with jQuery and jQuery UI from npm.
+(cd tests/SmartControlsJs && npm ci --ignore-scripts --no-audit --no-fund && node --test)
