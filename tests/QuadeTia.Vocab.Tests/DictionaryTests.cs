@@ -9,6 +9,7 @@ using Xunit;
 
 namespace QuadeTia.Vocab.Tests
 {
+    [Collection("database")]
     public class DictionaryTests
     {
         readonly IWordDictionaryService svc;

@@ -17,6 +17,7 @@ namespace QuadeTia.Vocab.Tests
     /// The service's BackgroundWorker raises its completion event on a pool thread here (there is
     /// no SynchronizationContext), so each run waits for the event it is given.
     /// </summary>
+    [Collection("database")]
     public class ExcelTests : IDisposable
     {
         readonly IWordDictionaryService svc;

@@ -10,6 +10,18 @@ using Xunit;
 namespace QuadeTia.Vocab.Tests
 {
     /// <summary>
+    /// The database tests share one collection, whose end removes the temporary folder.
+    /// </summary>
+    [CollectionDefinition("database")]
+    public class DatabaseCollection : ICollectionFixture<DatabaseCollection>, IDisposable
+    {
+        public void Dispose()
+        {
+            TestDb.DeleteHome();
+        }
+    }
+
+    /// <summary>
     /// Points XDG_CONFIG_HOME at a fresh temporary folder before AppConstants is first touched,
     /// and gives every test a new, empty database at AppConstants.DictionaryDatabaseFilePath.
     /// </summary>
@@ -24,9 +36,13 @@ namespace QuadeTia.Vocab.Tests
                 home = Path.Combine(Path.GetTempPath(), "quadetia-vocab-tests-" + Guid.NewGuid().ToString("N"));
                 Directory.CreateDirectory(home);
                 Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", home);
-                AppDomain.CurrentDomain.ProcessExit += (s, e) => { try { Directory.Delete(home, true); } catch { } };
             }
             CreateEmptyDatabase();
+        }
+
+        public static void DeleteHome()
+        {
+            if (home != null) Directory.Delete(home, true);
         }
 
         // Kept out of Reset: Mono runs AppConstants' initializer when it compiles a method that
