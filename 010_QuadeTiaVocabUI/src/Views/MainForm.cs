@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Configuration;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
@@ -36,6 +37,11 @@ namespace QuadeTia.Vocab.UI.Views
 
         private void MainForm_Load(object sender, EventArgs e)
         {
+            // Mono saves a setting still at its default as an empty value, which reads back as ""
+            // (a lost default colour or voice list); set to its own value, each one is saved as it is.
+            foreach (var aSettings in new ApplicationSettingsBase[] { Settings.Default, UserChoices.Default, MemorizerUIStates.Default, PracticeTestUIStates.Default })
+                foreach (SettingsProperty aProperty in aSettings.Properties)
+                    aSettings[aProperty.Name] = aSettings[aProperty.Name];
             // The first start (or a lost database) gets the data folder and a new, empty database.
             if (!Settings.Default.SetupCompleted || !File.Exists(AppConstants.DictionaryDatabaseFilePath))
             {
