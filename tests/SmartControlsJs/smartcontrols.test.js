@@ -114,7 +114,7 @@ test('the popup opens with the loader, loads its page and submits the form with 
     assert.deepStrictEqual(requests[1], {
         method: 'POST', path: '/Word/Save', query: '', body: 'text=casa&meaning=house&wordId=7' });
     assert.strictEqual($('#status').html(), 'Saved');
-    assert.strictEqual(page.dialogs().text().includes('Saved'), true);
+    assert.strictEqual(page.dialogs().length, 0);
     assert.deepStrictEqual(page.errors, []);
 });
 
@@ -162,7 +162,7 @@ test('the remote task shows its progress image, posts its data and runs its afte
     const posted = new URLSearchParams(requests[0].body);
     assert.deepStrictEqual([requests[0].method, requests[0].path, posted.get('word'), posted.get('level')],
         ['POST', '/Word/Learn', 'día 1', '']);
-    assert.strictEqual(page.dialogs().find('.ui-dialog-content').text(), 'Learned');
+    assert.strictEqual(page.dialogs().length, 0);
     assert.deepStrictEqual(page.errors, []);
 });
 
@@ -190,13 +190,14 @@ test('the remote task shows a failed task, a server script and an http error wit
 test('after-tasks update the closest element with the answer, execute a script and navigate', async () => {
     const page = await openPage(), $ = page.$;
     answers['/Word/Count'] = html('<b>3 words</b>');
-    answers['/Word/Mark'] = json({ Success: true, Message: '' });
+    answers['/Word/Mark'] = json({ Success: true, Message: 'Marked' });
     answers['/Word/Next'] = json({ Success: true, Message: '' });
     page.click('count');
     await until(() => $('td b').length === 1, 'the updated cell');
     assert.strictEqual($('td').first().html(), '<b>3 words</b>');
     page.click('mark');
     await until(() => page.window.document.title === 'marked', 'the executed script');
+    assert.strictEqual(page.dialogs().find('.ui-dialog-content').text(), 'Marked');
     page.click('next');
     await until(() => page.window.location.hash === '#next', 'the navigation');
     assert.deepStrictEqual(page.errors, []);
