@@ -1,0 +1,66 @@
+using System;
+using System.Collections.Generic;
+using QuadeTia.Vocab.Domain.BOs.DTOs;
+using Xunit;
+
+namespace QuadeTia.Business.FrameworkExtensions.Tests
+{
+    public class TSQLUtilTests
+    {
+        class Word
+        {
+            public int Id { get; set; }
+            public string Name { get; set; }
+            public string Note { get; set; }
+            public string[] Tags { get; set; }
+        }
+
+        static readonly Word Row = new Word { Id = 5, Name = "O'Brien", Note = null, Tags = new[] { "x" } };
+
+        [Fact]
+        public void Insert_and_update_queries_take_the_simple_properties_but_the_excluded_ones()
+        {
+            Assert.Equal("INSERT INTO Words (Name,Note) VALUES ('O''Brien','')", TSQLUtil.GenerateInsertQuery("Words", Row, new[] { "Id" }));
+            Assert.Equal("UPDATE Words SET Name='O''Brien',Note='' WHERE Id=5", TSQLUtil.GenerateUpdateQuery("Words", Row, new[] { "Id" }, "Id", 5));
+        }
+
+        [Fact]
+        public void Query_rules_for_the_where_value_and_nothing_left_to_write()
+        {
+            Assert.Equal("UPDATE Words SET Name='O''Brien' WHERE Active=1", TSQLUtil.GenerateUpdateQuery("Words", Row, new[] { "Id", "Note" }, "Active", true));
+            Assert.Equal("UPDATE Words SET Note='' WHERE Name='it''s'", TSQLUtil.GenerateUpdateQuery("Words", Row, new[] { "Id", "Name" }, "Name", "it's"));
+            Assert.Equal("UPDATE Words SET Note=''", TSQLUtil.GenerateUpdateQuery("Words", Row, new[] { "Id", "Name" }, "Id", null));
+            Assert.Equal("UPDATE Words SET Note=''", TSQLUtil.GenerateUpdateQuery("Words", Row, new[] { "Id", "Name" }, null, 5));
+            Assert.StartsWith("INSERT INTO Words (Id,Name,Note) VALUES (", TSQLUtil.GenerateInsertQuery("Words", Row, null));
+            Assert.Null(TSQLUtil.GenerateInsertQuery("Words", Row, new[] { "Id", "Name", "Note" }));
+            Assert.Null(TSQLUtil.GenerateUpdateQuery("Words", Row, new[] { "Id", "Name", "Note" }, "Id", 5));
+            Assert.Equal("2024-02-29 13:05:09", TSQLUtil.ConvertToSQLDateTimeString(new DateTime(2024, 2, 29, 13, 5, 9)));
+        }
+
+        [Fact]
+        public void Execute_calls_give_their_failure_result_when_no_server_answers()
+        {
+            // no SQL Server runs here
+            using (var sql = new TSQLUtil("Data Source=127.0.0.1;Initial Catalog=Vocab;User ID=sa;Password=x;Connect Timeout=3"))
+            {
+                var results = new TaskResult[]
+                {
+                    sql.ExecuteCommand("DELETE FROM Words"),
+                    sql.ExecuteDeleteCommand("Words", "Id", 5),
+                    sql.ExecuteDeleteCommand("Words", "Id", new long[] { 5, 6 }),
+                    sql.ExecuteReaderQuery("SELECT * FROM Words"),
+                    sql.ExecuteStoredProc("GetWords", new Dictionary<string, object> { { "from", DateTime.Now }, { "name", "x" } }),
+                    sql.ExecuteScaler<int>("SELECT COUNT(*) FROM Words"),
+                };
+                foreach (var r in results)
+                {
+                    Assert.False(r.Success);
+                    Assert.StartsWith("Error from SQL Server : ", r.Message);
+                    Assert.NotNull(r.EncounteredProblem);
+                }
+                var none = sql.ExecuteDeleteCommand("Words", "Id", new long[0]);
+                Assert.True(none.Success);
+            }
+        }
+    }
+}
