@@ -23,12 +23,34 @@ namespace Xsp4Host
                 options[args[i]] = args[i + 1];
             }
             string root = Path.GetFullPath(options["--root"]);
-            var host = (ApplicationRequestHost)ApplicationHost.CreateApplicationHost(typeof(ApplicationRequestHost), "/", root);
             string address = options["--address"] == "0.0.0.0" ? "*" : options["--address"];
-            host.Listen("http://" + address + ":" + options["--port"] + "/");
             Console.WriteLine("Listening on address: {0}\nListening on port: {1}\nRoot directory: {2}", options["--address"], options["--port"], root);
-            Thread.Sleep(Timeout.Infinite);
-            return 0;
+            while (true)
+            {
+                ApplicationRequestHost host;
+                try
+                {
+                    host = (ApplicationRequestHost)ApplicationHost.CreateApplicationHost(typeof(ApplicationRequestHost), "/", root);
+                }
+                catch (FileNotFoundException) // bin/ is being rebuilt
+                {
+                    Thread.Sleep(1000);
+                    continue;
+                }
+                host.Listen("http://" + address + ":" + options["--port"] + "/");
+                // ASP.NET unloads the application's domain when its files change (a rebuild, web.config);
+                // like xsp4, serve on from a new one.
+                try
+                {
+                    while (true)
+                    {
+                        Thread.Sleep(1000);
+                        host.Ping();
+                    }
+                }
+                catch (AppDomainUnloadedException) { }
+                catch (System.Runtime.Remoting.RemotingException) { }
+            }
         }
     }
 
@@ -40,18 +62,28 @@ namespace Xsp4Host
             return null;
         }
 
+        public void Ping()
+        {
+        }
+
         public void Listen(string prefix)
         {
             var listener = new HttpListener();
             listener.Prefixes.Add(prefix);
             listener.Start();
+            AppDomain.CurrentDomain.DomainUnload += (sender, e) => listener.Close();
             new Thread(() =>
             {
-                while (true)
+                try
                 {
-                    HttpListenerContext context = listener.GetContext();
-                    ThreadPool.QueueUserWorkItem(_ => HttpRuntime.ProcessRequest(new ListenerWorkerRequest(context)));
+                    while (true)
+                    {
+                        HttpListenerContext context = listener.GetContext();
+                        ThreadPool.QueueUserWorkItem(_ => HttpRuntime.ProcessRequest(new ListenerWorkerRequest(context)));
+                    }
                 }
+                catch (HttpListenerException) { } // closed as the domain unloads
+                catch (ObjectDisposedException) { }
             }) { IsBackground = true }.Start();
         }
     }
