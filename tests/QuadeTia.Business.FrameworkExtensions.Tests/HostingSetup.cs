@@ -1,14 +1,7 @@
 using System;
 using System.IO;
-using System.Runtime.CompilerServices;
 using System.Web;
 using System.Web.Hosting;
-
-namespace System.Runtime.CompilerServices
-{
-    [AttributeUsage(AttributeTargets.Method, Inherited = false)]
-    internal sealed class ModuleInitializerAttribute : Attribute { }
-}
 
 namespace QuadeTia.Business.FrameworkExtensions.Tests
 {
@@ -16,15 +9,14 @@ namespace QuadeTia.Business.FrameworkExtensions.Tests
     /// What ASP.NET hosting gives a request: the application's virtual path ("/shop") and
     /// folder (the test output folder). UrlUtils works out the application root once per process
     /// from the first request it sees, and the web resource URLs are built from it, so that
-    /// happens here, before any test runs.
+    /// happens here, before any test that needs it runs (Init, or any use of this class).
     /// </summary>
     internal static class HostingSetup
     {
         internal const string AppPath = "/shop";
         static readonly string AppFolder = AppDomain.CurrentDomain.BaseDirectory;
 
-        [ModuleInitializer]
-        internal static void Init()
+        static HostingSetup()
         {
             AppDomain.CurrentDomain.SetData(".appVPath", AppPath);
             AppDomain.CurrentDomain.SetData(".appPath", AppFolder);
@@ -32,6 +24,8 @@ namespace QuadeTia.Business.FrameworkExtensions.Tests
             string root = UrlUtils.ApplicationRootRelativeUrl;
             HttpContext.Current = null;
         }
+
+        internal static void Init() { }
 
         /// <summary>A request for http://127.0.0.1/shop/{page}?{query} (https when secure).</summary>
         internal static HttpContext NewContext(string page, string query = "", bool secure = false)
@@ -49,6 +43,8 @@ namespace QuadeTia.Business.FrameworkExtensions.Tests
             }
 
             public override bool IsSecure() { return _secure; }
+
+            public override int GetLocalPort() { return _secure ? 443 : 80; }
 
             public override string MapPath(string virtualPath)
             {
