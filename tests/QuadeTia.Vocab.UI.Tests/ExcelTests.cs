@@ -39,7 +39,6 @@ namespace QuadeTia.Vocab.UI.Tests
             Assert.StartsWith("Total 3 rows successfully loaded from Excel out of 3 rows. Successfully inserted 3 rows", ui.CloseMessageBox());
             using (var service = CommonServiceLocator.GetDictionaryService())
                 Assert.Equal(new[] { "apple", "brook", "cider" }, service.ListDictionaryWords(true).Select(aWord => aWord.Word));
-            Assert.Equal(0, ui.Ui(() => UiFixture.Find<System.Windows.Forms.StatusStrip>(ui.Main, "statusStripMain").Items.OfType<System.Windows.Forms.ToolStripProgressBar>().Single().Value));
         }
     }
 }

@@ -6,6 +6,7 @@ using QuadeTia.Vocab.UI.MDIFramework;
 using QuadeTia.Vocab.UI.Properties;
 using QuadeTia.Vocab.UI.Views.Dialogs;
 using Xunit;
+using static QuadeTia.Vocab.UI.Tests.UiFixture;
 
 namespace QuadeTia.Vocab.UI.Tests
 {
@@ -19,11 +20,6 @@ namespace QuadeTia.Vocab.UI.Tests
         {
             this.ui = ui;
             ui.CloseChildren();
-        }
-
-        private static T Find<T>(Control practice, string name) where T : Control
-        {
-            return UiFixture.Find<T>(practice, name);
         }
 
         /// <summary>Opens the practice window and starts a test of the first words in alphabetical order.</summary>
@@ -100,7 +96,7 @@ namespace QuadeTia.Vocab.UI.Tests
         [Fact]
         public void PracticeTestIsRefusedWithFewerThanTenWords()
         {
-            ui.SetWords(TwelveWords.Take(9).ToArray());
+            ui.SetWords(TwelveWords.Skip(3).ToArray());
             var practice = ui.Open(WindowNames.Practice);
             ui.Post(() => Find<Button>(practice, "btnStart").PerformClick());
             Assert.Contains("Please add at least 10 words to attend practice test.", ui.CloseMessageBox());
