@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using QuadeTia.Vocab.Domain.BOs.Entities;
@@ -103,7 +104,10 @@ namespace QuadeTia.Vocab.UI.Tests
             Assert.True(ui.Ui(() => Find<Button>(practice, "btnStart").Visible));
         }
 
-        /// <summary>The window's options are saved (to the settings file) when it closes and shown again when it opens.</summary>
+        /// <summary>
+        /// The window's options are saved (to the settings file) when it closes and shown again when it
+        /// opens; its main window button shows whether it is loaded.
+        /// </summary>
         [Fact]
         public void PracticeOptionsAreSavedOnCloseAndRestoredOnOpen()
         {
@@ -117,11 +121,13 @@ namespace QuadeTia.Vocab.UI.Tests
                 Find<NumericUpDown>(practice, "numericUpDownNegtativeMark").Value = 0.5m;
                 practice.Close();
             });
+            Assert.Equal(SystemColors.Control, ui.Ui(() => Item(ui.Main, "toolStripButtonPractice").BackColor));
             PracticeTestUIStates.Default.Reload();
             Assert.Equal(7, PracticeTestUIStates.Default.totalNumberQuestion);
             Assert.Equal(0.5m, PracticeTestUIStates.Default.NegativeMarkHowMuchForWrongAnswer);
 
             practice = ui.Open(WindowNames.Practice);
+            Assert.Equal(Settings.Default.LoadedTabColor, ui.Ui(() => Item(ui.Main, "toolStripButtonPractice").BackColor));
             Assert.Equal(new object[] { 7m, true, "D", true, 0.5m }, ui.Ui(() => new object[]
             {
                 Find<NumericUpDown>(practice, "numericUpDownQuestionLimit").Value,

@@ -14,6 +14,7 @@ namespace QuadeTia.Vocab.UI.Tests
         /// <summary>
         /// Job 1: the README's start command, on a new machine (empty settings and data folders),
         /// opens the main window, whose first start creates the database and saves the finished setup.
+        /// (The main window's Load runs only once it is shown.)
         /// </summary>
         [Fact]
         public void StartCommandOpensMainWindowAndCreatesDatabaseOnFirstStart()
@@ -42,6 +43,9 @@ namespace QuadeTia.Vocab.UI.Tests
                         Thread.Sleep(100);
                     Assert.False(program.HasExited, "the program ended");
                     Assert.True(started(), "no database or saved setup");
+                    // Settings still at their defaults are saved as they are, not empty (as Mono would).
+                    Assert.Matches("\"LoadedTabColor\"[^>]*>\\s*<value>228, 245, 226</value>",
+                        File.ReadAllText(Directory.GetFiles(settings, "user.config", SearchOption.AllDirectories).Single()));
                     Thread.Sleep(1000);
                     Assert.False(program.HasExited, "the program ended after its start");
                 }
