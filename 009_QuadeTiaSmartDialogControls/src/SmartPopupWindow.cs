@@ -163,7 +163,7 @@ namespace QuadeTia.SmartDialogControls
                 TagBuilder lControl = new TagBuilder("a");
                 // The call runs from a javascript: href, so the link needs no onclick and does not
                 // navigate.
-                lControl.MergeAttribute("href", "javascript:" + lJavaScriptFnctionCall);
+                lControl.MergeAttribute("href", "javascript:" + lJavaScriptFnctionCall.Replace("%", "%25"));
                 lControl.MergeAttribute("id", id); 
                 lControl.MergeAttribute("title", string.IsNullOrEmpty(setting.ControlTitle) ? setting.ControlText : setting.ControlTitle);
                 if (!string.IsNullOrEmpty(setting.TextCSSStyle))
@@ -205,7 +205,7 @@ namespace QuadeTia.SmartDialogControls
                 // types when ControlImage is null.
                 TagBuilder lControl = new TagBuilder("a");
                 lControl.MergeAttribute("id", id); 
-                lControl.MergeAttribute("href", "javascript:" + lJavaScriptFnctionCall);
+                lControl.MergeAttribute("href", "javascript:" + lJavaScriptFnctionCall.Replace("%", "%25"));
                 lControl.MergeAttribute("title", string.IsNullOrEmpty(setting.ControlTitle) ? setting.ControlText : setting.ControlTitle);
                 if (!string.IsNullOrEmpty(setting.ControlCSSClassName))
                 {

@@ -134,7 +134,7 @@ namespace QuadeTia.SmartDialogControls
             else if (setting.InvokerControl == InvokerControlTypes.BigButton)
             {
                 TagBuilder lControl = new TagBuilder("a");
-                lControl.MergeAttribute("href", "javascript:" + lJavaScriptFnctionCall);
+                lControl.MergeAttribute("href", "javascript:" + lJavaScriptFnctionCall.Replace("%", "%25"));
                 lControl.MergeAttribute("id", controlId);
                 lControl.MergeAttribute("title", string.IsNullOrEmpty(setting.ControlTitle) ? setting.ControlText : setting.ControlTitle);
                 if (!string.IsNullOrEmpty(setting.TextCSSStyle))
@@ -180,7 +180,7 @@ namespace QuadeTia.SmartDialogControls
                 // types when ControlImage is null.
                 TagBuilder lControl = new TagBuilder("a");
                 lControl.MergeAttribute("id", controlId);
-                lControl.MergeAttribute("href", "javascript:" + lJavaScriptFnctionCall);
+                lControl.MergeAttribute("href", "javascript:" + lJavaScriptFnctionCall.Replace("%", "%25"));
                 lControl.MergeAttribute("title", string.IsNullOrEmpty(setting.ControlTitle) ? setting.ControlText : setting.ControlTitle);
                 if (!string.IsNullOrEmpty(setting.ControlCSSClassName))
                 {

@@ -19,6 +19,14 @@ namespace QuadeTia.SmartDialogControls.Tests
         private const string Res = "/ZI68343PRE3243/Resources?resource=%2FEmbeddedResources%2F";
         private const string Q = "&#39;";
 
+        /// <summary>The script a click on the invoker runs, read as the browser reads it (a javascript: URL is percent-decoded).</summary>
+        private static string ClickScript(string markup)
+        {
+            Match attribute = Regex.Match(markup, "(?:onClick|onclick|href)=\"(javascript:)?([^\"]*)\"");
+            string script = HttpUtility.HtmlDecode(attribute.Groups[2].Value);
+            return attribute.Groups[1].Success ? Uri.UnescapeDataString(script) : script;
+        }
+
         [Fact]
         public void PopUpWindowRendersEachInvokerWithItsDialogAndAfterTask()
         {
@@ -37,13 +45,12 @@ namespace QuadeTia.SmartDialogControls.Tests
                 {
                     InvokerControl = start.Key, ControlImage = Images.Edit16, InitialPageUrl = "/Home/Form", FormSubmitUrl = "/Home/Save",
                     DialogTitle = "Edit", AfterServerResponseTask = new ReloadPageTask(),
-                    PostData = new Dictionary<string, object> { { "a", "x y" }, { "b", null } }
+                    PostData = new Dictionary<string, object> { { "a", "x y&z" }, { "b", null } }
                 };
                 string markup = html.PopUpWindow(setting, "p").ToString();
                 Assert.StartsWith(start.Value, markup);
-                Assert.Contains("(" + Q + "/Home/Form" + Q + ", " + Q + "500" + Q + ", " + Q + "400" + Q + ", " + Q + "Submit" + Q + ", " + Q + "Cancel" + Q
-                                + ", " + Q + "true" + Q + " , " + Q + "/Home/Save" + Q + ", " + Q + Res + "images%2Fok16.png" + Q + ", " + Q + Res
-                                + "images%2Fcancel16.png" + Q + ", " + Q + Res + "images%2Fajax-loader.gif" + Q + ", " + Q + "p" + Q + ", " + Q + "a=x+y&amp;b=" + Q + ", false);", markup);
+                Assert.Equal("spice_controls_SmartPopupWindow('/Home/Form', '500', '400', 'Submit', 'Cancel', 'true' , '/Home/Save', '" + Res + "images%2Fok16.png', '"
+                             + Res + "images%2Fcancel16.png', '" + Res + "images%2Fajax-loader.gif', 'p', 'a=x+y%26z&b=', false);", ClickScript(markup));
                 Assert.EndsWith("<div style=\"display:none;\" id=\"p_dialogDiv\" title=\"Edit\"></div>"
                                 + "<div style=\"display:none;\" id=\"p_afterTask\">{\"Name\":\"ReloadPageTask\",\"Value\":\"\"}</div>", markup);
             }
@@ -80,11 +87,11 @@ namespace QuadeTia.SmartDialogControls.Tests
                 var setting = new SmartRemoteTaskControl.RemoteTaskControlSetting("Run")
                 {
                     InvokerControl = start.Key, ControlImage = Images.Edit16, RemoteTaskUrl = "/Home/Run",
-                    AfterServerResponseTask = new NavigateUrlTask("/x"), PostData = new Dictionary<string, object> { { "n", 1 } }
+                    AfterServerResponseTask = new NavigateUrlTask("/x"), PostData = new Dictionary<string, object> { { "n", "50%" } }
                 };
                 string markup = html.RemoteTaskControl(setting, "r").ToString();
                 Assert.StartsWith(start.Value, markup);
-                Assert.Contains("(" + Q + "/Home/Run" + Q + ", " + Q + "n=1" + Q + ", " + Q + "r" + Q + ", " + Q + Res + "images%2Fok16.png" + Q + ");", markup);
+                Assert.Equal("spice_controls_SmartRemoteTaskControl('/Home/Run', 'n=50%25', 'r', '" + Res + "images%2Fok16.png');", ClickScript(markup));
                 Assert.EndsWith("<div style=\"display:none;\" id=\"r_afterTask\">{\"Name\":\"NavigateUrlTask\",\"Value\":\"\\/x\"}</div>"
                                 + "<img alt=\"task in progress ....\" height=\"32\" id=\"r_Progress\" src=\"" + Res + "images%2Fprogress32.gif\""
                                 + " style=\"display:none;\" title=\"task in progress ....\" width=\"32\" />", markup);
