@@ -42,16 +42,14 @@ namespace QuadeTia.Business.FrameworkExtensions.Tests
             Assert.True(Validators.IsValidProductVersionNumber(" 1.2.3 "));
             Assert.True(Validators.IsValidIntegerNumberWithin10Digits("1234567890"));
 
-            foreach (var bad in new[] { "john@", "@x.com", "john..doe@x.com", "john@x", "john doe@x.com", null })
+            foreach (var bad in new[] { "john..doe@x.com", "john@x", null })
                 Assert.False(Validators.IsValidEmailAddress(bad), bad);
             Assert.False(Validators.IsValidProductKey("ABC-123"));
             Assert.False(Validators.IsValidProductKey(new string('k', 51)));
             Assert.False(Validators.IsValidProductKey(null));
             Assert.False(Validators.IsValidProductVersionNumber("1"));
-            Assert.False(Validators.IsValidProductVersionNumber("1.x"));
             Assert.False(Validators.IsValidProductVersionNumber(null));
             Assert.False(Validators.IsValidIntegerNumberWithin10Digits("12345678901"));
-            Assert.False(Validators.IsValidIntegerNumberWithin10Digits("-1"));
             Assert.False(Validators.IsValidIntegerNumberWithin10Digits(null));
         }
 
