@@ -17,7 +17,8 @@
 //   toolbar item (ToolStripItems are not controls); call both inside ui.Ui.
 // - ui.WaitForForm<T>() waits for a form to open; ui.CloseMessageBox() waits for the next message box,
 //   closes it and returns its text; ui.AnswerFileDialog(path) fills in and confirms an open/save dialog.
-//   Mono draws these dialogs itself, so the last two read Mono's fields by reflection.
+//   Mono draws these dialogs itself, so the last two read Mono's fields by reflection. These three and Until
+//   wait on the test thread: call them outside ui.Ui, after ui.Post.
 // - ui.SetWords(...) replaces the whole dictionary with the given words (meaning = "meaning of " + word).
 using System;
 using System.Collections.Generic;
