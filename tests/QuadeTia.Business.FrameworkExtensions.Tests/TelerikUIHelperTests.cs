@@ -6,7 +6,6 @@ using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Web;
-using System.Web.Hosting;
 using System.Web.Mvc;
 using NPOI.HSSF.UserModel;
 using Telerik.Web.Mvc;
@@ -177,37 +176,15 @@ namespace QuadeTia.Business.FrameworkExtensions.Tests
                 TelerikUIHelper.UpdateLinkHrefWithGridState(new[] { "a1" }, "Orders").ToHtmlString());
         }
 
-        /// <summary>Runs in an ASP.NET application domain (the image URL needs the application's virtual path).</summary>
-        public class SiteProbe : MarshalByRefObject
-        {
-            public string GridInitialLoadingHtml()
-            {
-                HttpContext.Current = new HttpContext(new SimpleWorkerRequest("Products/Grid", "", TextWriter.Null));
-                return TelerikUIHelper.GridInitialLoadingHtml();
-            }
-        }
-
         [Fact]
         public void GridInitialLoadingHtml_is_the_loading_image_served_by_the_resources_controller()
         {
-            // The site's bin folder holds this test's assemblies.
-            var site = Path.Combine(Path.GetTempPath(), "grid-site-" + Guid.NewGuid().ToString("N"));
-            var bin = Directory.CreateDirectory(Path.Combine(site, "bin")).FullName;
-            foreach (var dll in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "*.dll"))
-                File.Copy(dll, Path.Combine(bin, Path.GetFileName(dll)));
-            try
-            {
-                var probe = (SiteProbe)ApplicationHost.CreateApplicationHost(typeof(SiteProbe), "/shop", site);
-                Assert.Equal(
-                    "<img alt=\"Loading....... (please wait)\" height=\"100\" " +
-                    "src=\"/shop/Z4AABLATCHAL2/Resources?resource=/WebResources/images/ajax-loader.gif\" " +
-                    "style=\"padding-bottom:4px;vertical-align:middle;\" title=\"Loading....... (please wait)\" width=\"100\" />",
-                    probe.GridInitialLoadingHtml());
-            }
-            finally
-            {
-                Directory.Delete(site, true);
-            }
+            HostingSetup.Init();
+            Assert.Equal(
+                "<img alt=\"Loading....... (please wait)\" height=\"100\" " +
+                "src=\"" + HostingSetup.AppPath + "/Z4AABLATCHAL2/Resources?resource=/WebResources/images/ajax-loader.gif\" " +
+                "style=\"padding-bottom:4px;vertical-align:middle;\" title=\"Loading....... (please wait)\" width=\"100\" />",
+                TelerikUIHelper.GridInitialLoadingHtml());
         }
     }
 }
