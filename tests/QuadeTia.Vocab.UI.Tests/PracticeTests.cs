@@ -75,7 +75,7 @@ namespace QuadeTia.Vocab.UI.Tests
             var result = ui.WaitForForm<ExamResult>();
             ui.Ui(() => result.Close());
             var exam = LatestExam();
-            Assert.NotEqual(before == null ? 0 : before.ID, exam.ID);
+            Assert.NotEqual(before?.ID, exam.ID);
             Assert.Equal(new[] { 1, 2 }, new[] { exam.NumberCorrected, exam.NumberQuestioned });
             using (var service = CommonServiceLocator.GetDictionaryService())
                 Assert.Equal(new[] { true, false }, new[] { service.GetDictionaryWord("able").IsLearned, service.GetDictionaryWord("acid").IsLearned });
@@ -91,7 +91,7 @@ namespace QuadeTia.Vocab.UI.Tests
             StartTest(1, 1);
             var result = ui.WaitForForm<ExamResult>();
             ui.Ui(() => result.Close());
-            Assert.NotEqual(before == null ? 0 : before.ID, LatestExam().ID);
+            Assert.NotEqual(before?.ID, LatestExam().ID);
         }
 
         [Fact]

@@ -23,11 +23,7 @@ namespace QuadeTia.Vocab.UI.Tests
             while (!File.Exists(Path.Combine(root, "QuadeTia.sln")))
                 root = Path.GetDirectoryName(root);
             var home = Path.Combine(UiFixture.TempRoot, "new-machine");
-            var start = new ProcessStartInfo("mono", "010_QuadeTiaVocabUI/bin/Debug/net48/QuadeTia.Vocab.UI.exe")
-            {
-                WorkingDirectory = root,
-                UseShellExecute = false
-            };
+            var start = new ProcessStartInfo("mono", "010_QuadeTiaVocabUI/bin/Debug/net48/QuadeTia.Vocab.UI.exe") { WorkingDirectory = root, UseShellExecute = false };
             start.EnvironmentVariables["XDG_CONFIG_HOME"] = Path.Combine(home, "config");
             var settings = Path.Combine(home, "data");
             start.EnvironmentVariables["XDG_DATA_HOME"] = settings;
