@@ -447,9 +447,9 @@ namespace QuadeTia.Vocab.UI.Views
 					if (info.Success)
 					{
 						// The row is removed from the grid only after the service reports success.
-						// It goes through the grid rather than reloading, so the current filter
+						// It goes through the binding source rather than reloading, so the current filter
 						// stays in place.
-						dictionaryDataGridView.Rows.Remove(dictionaryDataGridView.SelectedRows[0]);
+						dictionaryBindingSource.RemoveAt(dictionaryDataGridView.SelectedRows[0].Index);
 						MessageBox.Show(string.Format("Successfully deleted the word '{0}'", word), "Success");
 					}
 					else
@@ -495,7 +495,7 @@ namespace QuadeTia.Vocab.UI.Views
 			if (dictionaryDataGridView.SelectedRows.Count == 0)
 				return;
 
-			dictionaryDataGridView.SelectedRows[0].Cells[cellName].Value = content;
+			dictionaryDataGridView.SelectedRows[0].Cells[cellName].Value = Convert.ChangeType(content, dictionaryDataGridView.SelectedRows[0].Cells[cellName].ValueType);
 		}
 
 		private void bindingNavigatorAddNewItem_Click(object sender, EventArgs e)

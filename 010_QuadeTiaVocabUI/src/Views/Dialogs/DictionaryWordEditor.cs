@@ -18,9 +18,11 @@ namespace QuadeTia.Vocab.UI.Views.Dialogs
         {
             InitializeComponent();
             _word = word;
-            cmbPartsOfSpeech.Items.AddRange(Enum.GetNames(typeof(PartsOfSpeeches)));
             txtWord.Text = word.Word;
+            // The stored text is put in before the offered names: put in after them, a name that
+            // differs only in case ("noun") would be replaced by the offered one ("Noun").
             cmbPartsOfSpeech.Text = word.PartsOfSpeech;
+            cmbPartsOfSpeech.Items.AddRange(Enum.GetNames(typeof(PartsOfSpeeches)));
             txtExplanation.Text = word.Explanation;
             txtExampleSentence.Text = word.ExampleSentence;
             chkIsLearned.Checked = word.IsLearned;
