@@ -3,8 +3,9 @@
 # never into the real home.
 set -euo pipefail
 cd "$(dirname "$0")/.."
-export XDG_CONFIG_HOME="$(mktemp -d)"
-trap 'rm -rf "$XDG_CONFIG_HOME"' EXIT
+tmp="$(mktemp -d)"
+trap 'rm -rf "$tmp"' EXIT
+export XDG_CONFIG_HOME="$tmp/config" XDG_DATA_HOME="$tmp/data"
 dotnet build QuadeTia.sln
 xvfb-run -a dotnet test QuadeTia.sln --no-build
 # The smart dialog controls' client script (part 009), in jsdom with jQuery and jQuery UI from npm.
