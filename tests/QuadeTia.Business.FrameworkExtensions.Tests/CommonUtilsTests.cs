@@ -26,7 +26,7 @@ namespace QuadeTia.Business.FrameworkExtensions.Tests
         }
 
         [Fact]
-        public void Common_utils_mime_serials_enums_properties_and_dns()
+        public void CommonUtilsMimeSerialsEnumsPropertiesAndDns()
         {
             Assert.Equal("image/png", CommonUtils.GetMimeFromExtension("png"));
             Assert.Equal("application/octet-stream", CommonUtils.GetMimeFromExtension("qqq"));
@@ -37,7 +37,7 @@ namespace QuadeTia.Business.FrameworkExtensions.Tests
         }
 
         [Fact]
-        public void Common_utils_edge_rules()
+        public void CommonUtilsEdgeRules()
         {
             // the extension is matched whatever its case; the last line of the table counts too
             Assert.Equal("text/html", CommonUtils.GetMimeFromExtension("HTM"));
@@ -51,7 +51,7 @@ namespace QuadeTia.Business.FrameworkExtensions.Tests
         }
 
         [Fact]
-        public void DirectoryDelete_at_once_in_the_background_and_of_a_missing_folder()
+        public void DirectoryDeleteAtOnceInTheBackgroundAndOfAMissingFolder()
         {
             string folder = NewFolderWithFiles();
             var result = CommonUtils.DirectoryDelete(folder);

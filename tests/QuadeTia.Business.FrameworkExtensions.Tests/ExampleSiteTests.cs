@@ -37,7 +37,7 @@ namespace QuadeTia.Business.FrameworkExtensions.Tests
         }
 
         [Fact]
-        public void A_partial_view_is_rendered_to_a_string_in_the_running_site()
+        public void APartialViewIsRenderedToAStringInTheRunningSite()
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();

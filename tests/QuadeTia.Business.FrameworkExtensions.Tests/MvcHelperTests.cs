@@ -47,7 +47,7 @@ namespace QuadeTia.Business.FrameworkExtensions.Tests
     public class MvcHelperTests
     {
         [Fact]
-        public void Two_column_table_renders_display_and_editor_rows_as_divs_and_as_a_table()
+        public void TwoColumnTableRendersDisplayAndEditorRowsAsDivsAndAsATable()
         {
             var html = new MvcRequest(new Person { Name = "Ann <b>", Age = 7 }).Html;
             string divs = html.TwoColumnTable(EnTableRenderType.Div).AddDisplayRow(p => p.Name).AddEditorRow(p => p.Age, false).ToHtmlString();
@@ -69,7 +69,7 @@ namespace QuadeTia.Business.FrameworkExtensions.Tests
         }
 
         [Fact]
-        public void Max_length_comes_from_the_string_length_rule()
+        public void MaxLengthComesFromTheStringLengthRule()
         {
             var request = new MvcRequest(new Person());
             var viewContext = request.Html.ViewContext;
@@ -80,7 +80,7 @@ namespace QuadeTia.Business.FrameworkExtensions.Tests
         }
 
         [Fact]
-        public void Urls_are_mapped_under_the_application_root_and_get_their_query_strings_updated()
+        public void UrlsAreMappedUnderTheApplicationRootAndGetTheirQueryStringsUpdated()
         {
             HttpContext.Current = HostingSetup.NewContext("Home/Index", "a=1", secure: true);
             Assert.Equal("http://127.0.0.1/shop/Admin/Home", UrlUtils.MapUrl("/Admin/Home"));

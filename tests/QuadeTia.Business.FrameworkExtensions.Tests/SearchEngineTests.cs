@@ -5,7 +5,7 @@ namespace QuadeTia.Business.FrameworkExtensions.Tests
     public class SearchEngineTests
     {
         [Fact]
-        public void Search_matches_keywords_without_noise_words_in_html_messages()
+        public void SearchMatchesKeywordsWithoutNoiseWordsInHtmlMessages()
         {
             var engine = new SearchEngine("<p>The <b>quick</b> brown fox</p>", true, true);
             const string message = "<div>A quick <i>red</i> fox</div><script>var brown = 1;</script>";
@@ -18,7 +18,7 @@ namespace QuadeTia.Business.FrameworkExtensions.Tests
         }
 
         [Fact]
-        public void Search_rules_for_plain_sentences_empty_input_and_similarity()
+        public void SearchRulesForPlainSentencesEmptyInputAndSimilarity()
         {
             // not a message: noise words are searched for too
             var engine = new SearchEngine("the fox", false, false);

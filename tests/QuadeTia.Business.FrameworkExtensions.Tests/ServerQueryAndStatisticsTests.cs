@@ -7,7 +7,7 @@ namespace QuadeTia.Business.FrameworkExtensions.Tests
     public class ServerQueryAndStatisticsTests
     {
         [Fact]
-        public void Registered_data_is_found_by_its_token_until_it_expires()
+        public void RegisteredDataIsFoundByItsTokenUntilItExpires()
         {
             Guid token = Guid.NewGuid(), expiring = Guid.NewGuid(), later = Guid.NewGuid();
             ServerQueryManager.RegisterData(token, new Dictionary<string, object> { { "first", 1 }, { "second", 2 } });
@@ -26,7 +26,7 @@ namespace QuadeTia.Business.FrameworkExtensions.Tests
         }
 
         [Fact]
-        public void Standard_deviation_is_the_population_one()
+        public void StandardDeviationIsThePopulationOne()
         {
             Assert.Equal(2.0, new[] { 2, 4, 4, 4, 5, 5, 7, 9 }.StandardDeviation(), 10);
             Assert.Equal(0.5m, new[] { 1m, 2m }.StandardDeviation());

@@ -18,14 +18,14 @@ namespace QuadeTia.Business.FrameworkExtensions.Tests
         static readonly Word Row = new Word { Id = 5, Name = "O'Brien", Note = null, Tags = new[] { "x" } };
 
         [Fact]
-        public void Insert_and_update_queries_take_the_simple_properties_but_the_excluded_ones()
+        public void InsertAndUpdateQueriesTakeTheSimplePropertiesButTheExcludedOnes()
         {
             Assert.Equal("INSERT INTO Words (Name,Note) VALUES ('O''Brien','')", TSQLUtil.GenerateInsertQuery("Words", Row, new[] { "Id" }));
             Assert.Equal("UPDATE Words SET Name='O''Brien',Note='' WHERE Id=5", TSQLUtil.GenerateUpdateQuery("Words", Row, new[] { "Id" }, "Id", 5));
         }
 
         [Fact]
-        public void Query_rules_for_the_where_value_and_nothing_left_to_write()
+        public void QueryRulesForTheWhereValueAndNothingLeftToWrite()
         {
             Assert.Equal("UPDATE Words SET Name='O''Brien' WHERE Active=1", TSQLUtil.GenerateUpdateQuery("Words", Row, new[] { "Id", "Note" }, "Active", true));
             Assert.Equal("UPDATE Words SET Note='' WHERE Name='it''s'", TSQLUtil.GenerateUpdateQuery("Words", Row, new[] { "Id", "Name" }, "Name", "it's"));
@@ -38,7 +38,7 @@ namespace QuadeTia.Business.FrameworkExtensions.Tests
         }
 
         [Fact]
-        public void Execute_calls_give_their_failure_result_when_no_server_answers()
+        public void ExecuteCallsGiveTheirFailureResultWhenNoServerAnswers()
         {
             // no SQL Server runs here
             using (var sql = new TSQLUtil("Data Source=127.0.0.1;Initial Catalog=Vocab;User ID=sa;Password=x;Connect Timeout=3"))

@@ -44,7 +44,7 @@ namespace QuadeTia.Business.FrameworkExtensions.Tests
         }.AsQueryable();
 
         [Fact]
-        public void Enum_display_script_maps_numbers_to_descriptions_or_names_and_template_calls_it()
+        public void EnumDisplayScriptMapsNumbersToDescriptionsOrNamesAndTemplateCallsIt()
         {
             var script = TelerikUIHelper.InstallClientSideEnumDisplaySupport(typeof(Stock)).ToHtmlString();
             Assert.StartsWith("<script>function get_enum_Stock_display(number){switch(number){", script);
@@ -65,7 +65,7 @@ namespace QuadeTia.Business.FrameworkExtensions.Tests
         }
 
         [Fact]
-        public void ApplyFiltering_keeps_rows_that_pass_every_filter_and_all_rows_without_filters()
+        public void ApplyFilteringKeepsRowsThatPassEveryFilterAndAllRowsWithoutFilters()
         {
             var filters = new List<IFilterDescriptor>
             {
@@ -77,7 +77,7 @@ namespace QuadeTia.Business.FrameworkExtensions.Tests
         }
 
         [Fact]
-        public void ApplyPaging_takes_the_requested_page()
+        public void ApplyPagingTakesTheRequestedPage()
         {
             Assert.Equal(new[] { 3, 4 }, Products().ApplyPaging(2, 2).Select(p => p.Id));
             Assert.Equal(new[] { 1, 2, 3 }, Products().ApplyPaging(1, 3).Select(p => p.Id));
@@ -130,7 +130,7 @@ namespace QuadeTia.Business.FrameworkExtensions.Tests
         }
 
         [Fact]
-        public void ExportGridToExcel_writes_the_filtered_sorted_rows_of_simple_columns_to_an_xls_download()
+        public void ExportGridToExcelWritesTheFilteredSortedRowsOfSimpleColumnsToAnXlsDownload()
         {
             var query = "orderBy=" + Uri.EscapeDataString("Price-desc") + "&filter=" + Uri.EscapeDataString("Name~contains~'box'~or~Id~eq~3");
             var workbook = Export(query, new[] { "Secret" });
@@ -151,7 +151,7 @@ namespace QuadeTia.Business.FrameworkExtensions.Tests
         }
 
         [Fact]
-        public void ExportGridToExcel_without_filter_or_order_writes_every_row_as_given()
+        public void ExportGridToExcelWithoutFilterOrOrderWritesEveryRowAsGiven()
         {
             var rows = Cells(Export("", null));
             Assert.Equal(new[] { "Id", "1", "2", "3", "4" }, rows.Select(r => r[0]));
@@ -159,7 +159,7 @@ namespace QuadeTia.Business.FrameworkExtensions.Tests
         }
 
         [Fact]
-        public void Grid_scripts_refresh_the_grid_render_check_boxes_and_update_links_with_grid_state()
+        public void GridScriptsRefreshTheGridRenderCheckBoxesAndUpdateLinksWithGridState()
         {
             Assert.Equal("$('#Orders').data('tGrid').ajaxRequest();", TelerikUIHelper.GetGridRefreshScriptBlock("Orders"));
 
@@ -177,7 +177,7 @@ namespace QuadeTia.Business.FrameworkExtensions.Tests
         }
 
         [Fact]
-        public void GridInitialLoadingHtml_is_the_loading_image_served_by_the_resources_controller()
+        public void GridInitialLoadingHtmlIsTheLoadingImageServedByTheResourcesController()
         {
             HostingSetup.Init();
             Assert.Equal(

@@ -7,7 +7,7 @@ namespace QuadeTia.Business.FrameworkExtensions.Tests
     public class TextAndInputFilterTests
     {
         [Fact]
-        public void Text_helpers_hash_obfuscate_and_turn_text_into_html_urls_and_titles()
+        public void TextHelpersHashObfuscateAndTurnTextIntoHtmlUrlsAndTitles()
         {
             Assert.Equal("900150983CD24FB0D6963F7D28E17F72", CommonUtils.MD5Encode("abc"));
             Assert.Equal("&#97; <&#98;>", CommonUtils.HtmlObfuscate("a <b>").ToHtmlString());
@@ -20,7 +20,7 @@ namespace QuadeTia.Business.FrameworkExtensions.Tests
         }
 
         [Fact]
-        public void Text_helpers_edge_rules()
+        public void TextHelpersEdgeRules()
         {
             // a link ending a sentence keeps the full stop outside; a bare "\n" is a line break too
             Assert.Equal("<a target=\"_blank\" href=\"https://x.example\">https://x.example</a>.<br />",
@@ -35,7 +35,7 @@ namespace QuadeTia.Business.FrameworkExtensions.Tests
         }
 
         [Fact]
-        public void Validators_accept_and_reject()
+        public void ValidatorsAcceptAndReject()
         {
             Assert.True(Validators.IsValidEmailAddress("john.doe+x@mail.example.com"));
             Assert.True(Validators.IsValidProductKey("ABC_123"));
@@ -54,7 +54,7 @@ namespace QuadeTia.Business.FrameworkExtensions.Tests
         }
 
         [Fact]
-        public void SafeHtml_keeps_allowed_markup_and_drops_the_rest()
+        public void SafeHtmlKeepsAllowedMarkupAndDropsTheRest()
         {
             string clean = SafeHtml.CleanBodyHtml(
                 "<h1 onclick=\"x()\">Title</h1><p style=\"color:red;position:absolute\">Hi <a href=\"http://ok.example/\" rel=\"me\">ok</a></p>" +
@@ -64,7 +64,7 @@ namespace QuadeTia.Business.FrameworkExtensions.Tests
         }
 
         [Fact]
-        public void SafeHtml_takes_the_body_of_a_whole_document()
+        public void SafeHtmlTakesTheBodyOfAWholeDocument()
         {
             Assert.Equal("<b>x</b>", SafeHtml.CleanBodyHtml("<html><head><title>t</title></head><body><b>x</b><iframe src=\"http://x.example\"></iframe></body></html>"));
             Assert.Equal("<p>mailto <a href=\"MAILTO:a@b.example\" rel=\"nofollow\">m</a></p>", SafeHtml.CleanBodyHtml("<p>mailto <a href=\"MAILTO:a@b.example\">m</a></p>"));

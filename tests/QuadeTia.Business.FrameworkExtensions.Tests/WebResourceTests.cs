@@ -32,7 +32,7 @@ namespace QuadeTia.Business.FrameworkExtensions.Tests
         }
 
         [Fact]
-        public void Icon_and_image_urls_are_served_by_the_resources_controller()
+        public void IconAndImageUrlsAreServedByTheResourcesController()
         {
             Assert.Equal(Folder + "icons/Edit.png", Icons.Edit16.Url);
             Assert.Equal(Folder + "ajax-loader.gif", Images.Loading.Url);
@@ -41,7 +41,7 @@ namespace QuadeTia.Business.FrameworkExtensions.Tests
         }
 
         [Fact]
-        public void File_type_icons_for_extensions_and_file_names()
+        public void FileTypeIconsForExtensionsAndFileNames()
         {
             Assert.Equal(Folder + "fileTypes/zip.gif", Icons.GetFileTypeIconForExtension("zip").Url);
             Assert.Equal(Folder + "fileTypes/excel.gif", Icons.GetFileTypeIconForExtension(".XLSX").Url);
@@ -53,7 +53,7 @@ namespace QuadeTia.Business.FrameworkExtensions.Tests
         }
 
         [Fact]
-        public void Resources_not_held_give_404()
+        public void ResourcesNotHeldGive404()
         {
             var controller = new Z4AABLATCHAL2Controller();
             foreach (var missing in new[] { "/WebResources/images/icons/none.png", "/WebResources/site.css", "/WebResources/images/icons/edit.png" })

@@ -19,7 +19,7 @@ namespace QuadeTia.StringFilter.Tests
         { Pattern = pattern, MatchOrReplace = MatchOrReplaceValues.Replace, ReplaceString = with };
 
         [Fact]
-        public void Script_applies_filters_in_order_and_round_trips_through_xml_and_file()
+        public void ScriptAppliesFiltersInOrderAndRoundTripsThroughXmlAndFile()
         {
             var group = Match("<body>(.*)</body>", 1);
             group.OptionIgnoreCase = group.OptionSingleLine = true;
@@ -47,7 +47,7 @@ namespace QuadeTia.StringFilter.Tests
         }
 
         [Fact]
-        public void Match_and_replace_rules()
+        public void MatchAndReplaceRules()
         {
             Assert.Equal("", Match(@"\d+").ApplyFilter("no digits"));
             Assert.Equal("", Match(@"(a)(b)", 3).ApplyFilter("ab"));
@@ -62,7 +62,7 @@ namespace QuadeTia.StringFilter.Tests
         }
 
         [Fact]
-        public void Each_option_reaches_the_regex()
+        public void EachOptionReachesTheRegex()
         {
             RegexFilter With(string pattern, Action<RegexFilter> set) { var m = Match(pattern); set(m); return m; }
             Assert.Equal("", Match("b").ApplyFilter("B"));
@@ -82,7 +82,7 @@ namespace QuadeTia.StringFilter.Tests
         }
 
         [Fact]
-        public void Bad_input_gives_null()
+        public void BadInputGivesNull()
         {
             Assert.Null(RegexScript.LoadXML(null));
             Assert.Null(RegexScript.LoadXML(""));

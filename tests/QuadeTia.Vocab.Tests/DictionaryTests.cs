@@ -36,7 +36,7 @@ namespace QuadeTia.Vocab.Tests
         }
 
         [Fact]
-        public void Words_are_added_read_updated_searched_and_deleted()
+        public void WordsAreAddedReadUpdatedSearchedAndDeleted()
         {
             Assert.False(svc.InsertNewWord("  ", "noun", "x", "").Success);
             Assert.True(svc.InsertNewWord(" abate ", "verb", "to lessen one's pain", "The storm abated.", learned: true).Success);
@@ -68,7 +68,7 @@ namespace QuadeTia.Vocab.Tests
         }
 
         [Fact]
-        public void Memorizer_list_follows_its_filters()
+        public void MemorizerListFollowsItsFilters()
         {
             Seed();
             Func<Action<MemorizerQuery>, string> search = set =>
@@ -89,7 +89,7 @@ namespace QuadeTia.Vocab.Tests
         }
 
         [Fact]
-        public void Questions_follow_their_filters_and_skip_earlier_exam_words()
+        public void QuestionsFollowTheirFiltersAndSkipEarlierExamWords()
         {
             Seed();
             Func<Action<QuestionGenerationQuery>, string> generate = set =>

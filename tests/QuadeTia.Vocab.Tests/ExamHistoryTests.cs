@@ -26,7 +26,7 @@ namespace QuadeTia.Vocab.Tests
         }
 
         [Fact]
-        public void Result_counts_correct_wrong_and_unanswered_with_and_without_negative_marks()
+        public void ResultCountsCorrectWrongAndUnansweredWithAndWithoutNegativeMarks()
         {
             var questions = new[] { Q("a", "a meaning"), Q("b", "b meaning"), Q("c", "x meaning"), Q("d", "Not Answered") };
 
@@ -50,7 +50,7 @@ namespace QuadeTia.Vocab.Tests
         }
 
         [Fact]
-        public void Records_are_stored_listed_and_deleted()
+        public void RecordsAreStoredListedAndDeleted()
         {
             var dict = CommonServiceLocator.GetDictionaryService();
             dict.InsertNewWord("apple", "noun", "a fruit", "", learned: true);
@@ -85,7 +85,7 @@ namespace QuadeTia.Vocab.Tests
         }
 
         [Fact]
-        public void Database_is_vacuumed_and_a_failure_is_reported()
+        public void DatabaseIsVacuumedAndAFailureIsReported()
         {
             var dict = CommonServiceLocator.GetDictionaryService();
             dict.InsertNewWord("apple", "noun", "a fruit", "");

@@ -70,7 +70,7 @@ namespace QuadeTia.Vocab.Tests
         }
 
         [Fact]
-        public void Dictionary_is_exported_and_imported_back()
+        public void DictionaryIsExportedAndImportedBack()
         {
             svc.InsertNewWord("abate", "verb", "to lessen", "The storm abated.", learned: true);
             svc.InsertNewWord("bold", "adjective", "brave", "", favourite: true);
@@ -93,7 +93,7 @@ namespace QuadeTia.Vocab.Tests
         }
 
         [Fact]
-        public void Import_reports_a_short_sheet_and_a_missing_file()
+        public void ImportReportsAShortSheetAndAMissingFile()
         {
             svc.ImportWordsToDictionaryFromExcelAsync(Sheet("six.xls", 2, 6));
             var shortSheet = Next();
@@ -105,7 +105,7 @@ namespace QuadeTia.Vocab.Tests
         }
 
         [Fact]
-        public void Busy_worker_refuses_a_second_run_and_a_cancelled_import_stops_early()
+        public void BusyWorkerRefusesASecondRunAndACancelledImportStopsEarly()
         {
             const int rows = 1000;
             var path = Sheet("big.xls", rows, 7);

@@ -8,7 +8,7 @@ namespace QuadeTia.Vocab.Tests
     public class HelperTests
     {
         [Fact]
-        public void Ssml_is_well_formed_with_abbreviations_spoken_and_the_word_emphasised()
+        public void SsmlIsWellFormedWithAbbreviationsSpokenAndTheWordEmphasised()
         {
             var sentence = CommonUtils.SentenceToSSML("Bring fruit etc. and/or nuts");
             XDocument.Parse(sentence);
@@ -30,7 +30,7 @@ namespace QuadeTia.Vocab.Tests
         }
 
         [Fact]
-        public void Parts_of_speech_file_sizes_readers_and_text_utils()
+        public void PartsOfSpeechFileSizesReadersAndTextUtils()
         {
             Assert.Equal("Adjective", CommonUtils.RetrievePartsOfSpeechFromText(" adj. "));
             Assert.Equal("Noun", CommonUtils.RetrievePartsOfSpeechFromText("(n)"));
