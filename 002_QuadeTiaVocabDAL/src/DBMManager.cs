@@ -89,11 +89,10 @@ namespace QuadeTia.Vocab.DAL
             aStr = aStr.Replace("'", "''");
             if (aStr.Length > length)
                 aStr = aStr.Substring(0, length);
-            // Truncating can cut a doubled quote in half, so a trailing '' pair or a lone trailing
-            // ' is dropped to keep the result from ending in an unpaired quote. Example: "ab'"
-            // with length 3 becomes "ab''", is cut to "ab'", then trimmed to "ab".
-            if (aStr.EndsWith("''")) aStr = aStr.Remove(aStr.Length - 2);
-            if (aStr.EndsWith("'")) aStr = aStr.Remove(aStr.Length - 1);
+            // Truncating can cut a doubled quote in half, leaving an odd run of trailing quotes; its
+            // last quote is dropped to keep the result from ending in an unpaired quote. Example:
+            // "ab'" with length 3 becomes "ab''", is cut to "ab'", then trimmed to "ab".
+            if ((aStr.Length - aStr.TrimEnd('\'').Length) % 2 == 1) aStr = aStr.Remove(aStr.Length - 1);
             return aStr;
         }
     }

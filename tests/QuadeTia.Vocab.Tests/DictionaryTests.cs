@@ -49,11 +49,11 @@ namespace QuadeTia.Vocab.Tests
                 new object[] { w.Word, w.PartsOfSpeech, w.Explanation, w.ExampleSentence, w.IsLearned, w.IsFavourite, w.IsIgnored });
             Assert.Equal("dont", svc.GetDictionaryWord("don't").Word);
 
-            w.Explanation = "to make less intense";
+            w.Explanation = "to make less 'intense'";
             w.IsFavourite = true;
             Assert.True(svc.UpdateWord(w).Success);
             w = svc.GetDictionaryWord("abate");
-            Assert.Equal("to make less intense", w.Explanation);
+            Assert.Equal("to make less 'intense'", w.Explanation);
             Assert.True(w.IsFavourite && w.IsLearned);
 
             Assert.True(svc.IsWordAlreadyExist("zeal"));
