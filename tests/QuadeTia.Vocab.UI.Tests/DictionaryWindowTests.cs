@@ -51,7 +51,8 @@ namespace QuadeTia.Vocab.UI.Tests
             var window = ui.Open(WindowNames.SearchWindow);
             Assert.Equal(new[] { "apple", "apricot", "banana" }, ui.Ui(() => Words(window)));
 
-            // Typing in the keyword box filters the list by the start of the word.
+            // Typing in the keyword box filters the list by the start of the word; the box has its width to be typed into.
+            Assert.Equal(150, ui.Ui(() => Item(window, "txtKeyWord").Width));
             ui.Ui(() =>
             {
                 var keyWord = (ToolStripTextBox)Item(window, "txtKeyWord");

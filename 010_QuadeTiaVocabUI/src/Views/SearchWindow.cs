@@ -844,6 +844,8 @@ namespace QuadeTia.Vocab.UI.Views
 			// 
 			this.txtKeyWord.Name = "txtKeyWord";
 			this.txtKeyWord.Size = new System.Drawing.Size(150, 29);
+			// Mono gives an empty ToolStripTextBox no width; its TextBox's minimum size keeps it.
+			this.txtKeyWord.TextBox.MinimumSize = this.txtKeyWord.Size;
 			this.txtKeyWord.TextChanged += new System.EventHandler(this.txtKeyWord_TextChanged);
 			// 
 			// btnFullTextSearch
