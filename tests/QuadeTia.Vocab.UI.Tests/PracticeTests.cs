@@ -23,7 +23,10 @@ namespace QuadeTia.Vocab.UI.Tests
             ui.CloseChildren();
         }
 
-        /// <summary>Opens the practice window and starts a test of the first words in alphabetical order.</summary>
+        /// <summary>
+        /// Opens the practice window and starts a test of the first words in alphabetical order, with
+        /// "update the answered words as learned" ticked in the window.
+        /// </summary>
         private Form StartTest(int questions, int secondsPerQuestion)
         {
             var practice = ui.Open(WindowNames.Practice);
@@ -32,6 +35,7 @@ namespace QuadeTia.Vocab.UI.Tests
                 Find<NumericUpDown>(practice, "numericUpDownQuestionLimit").Value = questions;
                 foreach (var aName in new[] { "chkDontRepeatPreviousQ", "chkQuestionFavouritesOnly", "chkQuestionRandomFromDictionary", "chkSpecificAlphabet", "chkExamEndsIn", "chkNegativeMarkOnWrongAnswer" })
                     Find<CheckBox>(practice, aName).Checked = false;
+                Find<CheckBox>(practice, "chkUpdateLearnedIfCorrect").Checked = true;
                 Find<CheckBox>(practice, "chkQuestionExpiringSecs").Checked = secondsPerQuestion > 0;
                 if (secondsPerQuestion > 0)
                     Find<NumericUpDown>(practice, "numericUpDownQExpiringSecs").Value = secondsPerQuestion;
@@ -49,13 +53,14 @@ namespace QuadeTia.Vocab.UI.Tests
         /// <summary>
         /// Job 4: a test of two questions with five choices each; the first answered right, the second
         /// left; Next on the last question ends it. The result is saved in the exam history, the right
-        /// answer's word is marked learned and the result dialog opens.
+        /// answer's word is marked learned (as the window's checkbox says, not the saved setting) and the
+        /// result dialog opens.
         /// </summary>
         [Fact]
         public void PracticeTestAsksAnswersAndSavesTheResult()
         {
             ui.SetWords(TwelveWords);
-            Settings.Default.updateAsLearnedIfCorrected = true;
+            Settings.Default.updateAsLearnedIfCorrected = false;
             var before = LatestExam();
             var practice = StartTest(2, 0);
 

@@ -361,12 +361,9 @@ namespace QuadeTia.Vocab.UI.Views
                 chkNegativeMarkOnWrongAnswer.Checked, numericUpDownNegtativeMark.Value);
             try
             {
-                // The learned-word update flag is read from saved settings. The checkbox value is
-                // stored there only when the form closes, so a change made during this session
-                // does not count yet.
                 _examService.InsertNewRecord(result.CorrectedWords.Count, questions.Length,
                 result.Score, result.ResultHTML, questions.Select(aQuestion => aQuestion.Word), result.CorrectedWords, result.WrongAnsweredWords,
-                Properties.Settings.Default.updateAsLearnedIfCorrected);
+                chkUpdateLearnedIfCorrect.Checked);
             }
             catch (Exception ex)
             {
