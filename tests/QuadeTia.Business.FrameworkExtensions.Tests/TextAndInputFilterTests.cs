@@ -61,6 +61,7 @@ namespace QuadeTia.Business.FrameworkExtensions.Tests
                 "<script>alert(1)</script><a href=\" java&#115;cript:alert(1)\" title=\"t\">js</a><img src=\"data:image/png;base64,AA\" alt=\"i\"><a href=\"/local?a=b:c\">rel</a>");
             Assert.Equal("<h1>Title</h1><p style=\"color:red;:absolute\">Hi <a href=\"http://ok.example/\" rel=\"nofollow\">ok</a></p>" +
                 "<a title=\"t\" rel=\"nofollow\">js</a><img alt=\"i\"><a href=\"/local?a=b:c\" rel=\"nofollow\">rel</a>", clean);
+            Assert.Equal("<p>ab</p>", SafeHtml.CleanBodyHtml("<p>a<!-- n -->b</p>"));
         }
 
         [Fact]

@@ -173,6 +173,7 @@ namespace QuadeTia.Business.FrameworkExtensions.InputFilters {
       if (!html.Contains("<html"))  html = string.Format("<html><head></head><body>{0}</body></html>", html);
       var htmlDoc = new HtmlDocument();
       htmlDoc.LoadHtml(html);
+      foreach (var comment in htmlDoc.DocumentNode.Descendants().Where(n => n.NodeType == HtmlNodeType.Comment).ToList()) comment.Remove();
       processNode(htmlDoc.DocumentNode);
       var bodyNode = htmlDoc.DocumentNode.SelectSingleNode("/html/body");
       if (bodyNode == null)  return string.Empty;
