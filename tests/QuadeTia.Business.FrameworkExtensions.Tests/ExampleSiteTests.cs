@@ -11,6 +11,7 @@ namespace QuadeTia.Business.FrameworkExtensions.Tests
     /// <summary>
     /// RenderViewToString needs ASP.NET hosting (view engines, Razor compilation): it runs in the example site
     /// (examples/SmartDialogControlsSite, the FrameworkExtensions controller), served on 127.0.0.1 for this test only.
+    /// The same run checks the site's part 009 page (Home controller): delete by key, and the greeting.
     /// </summary>
     public class ExampleSiteTests
     {
@@ -36,8 +37,17 @@ namespace QuadeTia.Business.FrameworkExtensions.Tests
             }
         }
 
+        static string Post(string url, string form)
+        {
+            using (var client = new WebClient())
+            {
+                client.Headers[HttpRequestHeader.ContentType] = "application/x-www-form-urlencoded";
+                return client.UploadString(url, form);
+            }
+        }
+
         [Fact]
-        public void APartialViewIsRenderedToAStringInTheRunningSite()
+        public void TheRunningSiteRendersAPartialViewDeletesRowsByKeyAndEncodesTheGreeting()
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
@@ -62,6 +72,13 @@ namespace QuadeTia.Business.FrameworkExtensions.Tests
                 string page = Get(root + "/FrameworkExtensions", out status);
                 Assert.Contains("<div class=\"word\"><b>serendipity</b> (level 3, rendered to a string)", page);
                 Assert.Contains("<h2>A partial view rendered to a string</h2>", page);
+
+                Assert.Contains("/Home/Delete?id=2&#39;, &#39;delete_beta&#39;", Get(root + "/", out status));
+                Post(root + "/Home/Delete?id=2", "");
+                page = Get(root + "/", out status);
+                Assert.DoesNotContain("delete_beta", page);
+                Assert.Contains("/Home/Delete?id=3&#39;, &#39;delete_gamma&#39;", page);
+                Assert.Contains("\"Hello, Tom &amp;lt;i&amp;gt; &amp; Jerry!\"", Post(root + "/Home/Greet", "name=" + Uri.EscapeDataString("Tom &lt;i&gt; & Jerry")));
             }
             finally
             {

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Web;
 using System.Web.Mvc;
 using QuadeTia.SmartDialogControls.Infrastructure;
@@ -10,9 +12,12 @@ namespace SmartDialogControlsSite.Controllers
     /// </summary>
     public class HomeController : Controller
     {
+        // The rows of the page's delete table, by key: Delete removes a row here, so it stays gone on reload.
+        static readonly Dictionary<int, string> Words = new Dictionary<int, string> { { 1, "alpha" }, { 2, "beta" }, { 3, "gamma" } };
+
         public ActionResult Index()
         {
-            return View();
+            lock (Words) return View(Words.ToList());
         }
 
         // The popup loads this form, then posts it to Greet.
@@ -25,7 +30,7 @@ namespace SmartDialogControlsSite.Controllers
         public ActionResult Greet(string name)
         {
             if (string.IsNullOrWhiteSpace(name)) return GreetingForm("Please type a name.");
-            return JS.TaskResult(true, "Hello, " + name + "!");
+            return JS.TaskResult(true, "Hello, " + HttpUtility.HtmlEncode(name) + "!");
         }
 
         [HttpPost]
@@ -43,6 +48,7 @@ namespace SmartDialogControlsSite.Controllers
         [HttpPost]
         public ActionResult Delete(int id)
         {
+            lock (Words) Words.Remove(id);
             return JS.TaskResult(true, null);
         }
     }
