@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Xml.Linq;
 using QuadeTia.Vocab.Framework_Extensions;
 using Xunit;
@@ -27,6 +28,21 @@ namespace QuadeTia.Vocab.Tests
             Assert.Contains(" is a <emphasis", bare);
             Assert.DoesNotContain("meaning", bare);
             Assert.Single(XDocument.Parse(bare).Root.Element(XName.Get("paragraph", "http://www.w3.org/2001/10/synthesis")).Elements());
+        }
+
+        [Fact]
+        public void SsmlEscapesAmpersandsAndAngleBracketsInTheText()
+        {
+            XNamespace ns = "http://www.w3.org/2001/10/synthesis";
+            var sentence = XDocument.Parse(CommonUtils.SentenceToSSML("Salt & pepper <sic>"));
+            Assert.Equal("Salt & pepper <sic>.", sentence.Descendants(ns + "emphasis").Single().Value);
+
+            var full = XDocument.Parse(CommonUtils.GenerateSsml("amp", "n & v", "an amplifier, i.e. a <box>", "Turn the amp & amps up", 0));
+            var emphasised = full.Descendants(ns + "emphasis").Select(e => e.Value).ToList();
+            Assert.Contains("n & v", emphasised);
+            Assert.Contains("an amplifier, that is a <box>.", emphasised);
+            Assert.Equal(" Turn the amp & amps up.", full.Descendants(ns + "sentence").Last().Value);
+            Assert.Equal(new[] { "amp", "amps" }, full.Descendants(ns + "sentence").Last().Elements(ns + "emphasis").Select(e => e.Value));
         }
 
         [Fact]

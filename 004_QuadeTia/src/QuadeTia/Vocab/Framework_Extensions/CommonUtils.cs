@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Security;
 using System.Text;
 using System.Text.RegularExpressions;
 using mshtml;
@@ -27,8 +28,8 @@ namespace QuadeTia.Vocab.Framework_Extensions
         };
 
         /// <summary>
-        /// Wraps a single sentence, with abbreviations expanded, in a strongly emphasised SSML
-        /// document.
+        /// Wraps a single sentence, with abbreviations expanded and escaped for XML, in a strongly
+        /// emphasised SSML document.
         /// </summary>
         public static string SentenceToSSML(string sentence)
         {
@@ -36,7 +37,7 @@ namespace QuadeTia.Vocab.Framework_Extensions
             result.Append(@"<speak version=""1.0"" xmlns=""http://www.w3.org/2001/10/synthesis"" xml:lang=""en-US"">");
             result.Append(@"<paragraph>");
             result.Append(@"<sentence>");
-            result.AppendFormat(@"<emphasis level=""strong"">{0}</emphasis>", ConvertWrittenSentenceToSpoken(sentence));
+            result.AppendFormat(@"<emphasis level=""strong"">{0}</emphasis>", SecurityElement.Escape(ConvertWrittenSentenceToSpoken(sentence)));
             result.Append(@"</sentence>");
             result.Append(@"</paragraph>");
             result.Append(@"</speak>");
@@ -146,7 +147,7 @@ namespace QuadeTia.Vocab.Framework_Extensions
             // The word is spoken slowly and then spelled out letter by letter; {0} is used twice
             // with the same capitalised word.
             result.AppendFormat(@"<emphasis level=""strong""><prosody rate=""-40%"">{0}</prosody> </emphasis>" +
-                                @"<break time=""500ms"" /> (<say-as interpret-as=""characters"" format=""characters"">{0}</say-as>)", TextUtils.ToUpperWord(word));
+                                @"<break time=""500ms"" /> (<say-as interpret-as=""characters"" format=""characters"">{0}</say-as>)", SecurityElement.Escape(TextUtils.ToUpperWord(word)));
             result.Append(@"<break time=""500ms"" />");
 
             if (!string.IsNullOrEmpty(partsOfSpeech))
@@ -156,7 +157,7 @@ namespace QuadeTia.Vocab.Framework_Extensions
                 // Picks "an" when the word class starts with a vowel letter, so "adjective" gives
                 // "an adjective"; the default "a" stays if the match throws.
                 try { article1 = (Regex.IsMatch(partsOfSpeech, @"\A[aeiou]", RegexOptions.IgnoreCase)) ? "an" : "a"; } catch { }
-                result.AppendFormat(@"{0} <emphasis level=""strong"">{1}</emphasis>", article1, partsOfSpeech);
+                result.AppendFormat(@"{0} <emphasis level=""strong"">{1}</emphasis>", article1, SecurityElement.Escape(partsOfSpeech));
             }
 
             // Seeded from the millisecond field only (0 to 999), so the choice of transition
@@ -168,7 +169,7 @@ namespace QuadeTia.Vocab.Framework_Extensions
                 string[] meaningTransitions = { "that means", "meaning" };
                 int index = r.Next(0, meaningTransitions.Length);
 
-                result.AppendFormat(@" {0} <emphasis level=""strong"">{1}</emphasis>", meaningTransitions[index], ConvertWrittenSentenceToSpoken(meaning));
+                result.AppendFormat(@" {0} <emphasis level=""strong"">{1}</emphasis>", meaningTransitions[index], SecurityElement.Escape(ConvertWrittenSentenceToSpoken(meaning)));
             }
 
             result.Append(@"</sentence>");
@@ -180,9 +181,9 @@ namespace QuadeTia.Vocab.Framework_Extensions
                     "The following sentence illustrates its usage:",
                     "For example:",
                     "Listen to its usage in this sentence:",
-                    string.Format(@"Note how <emphasis level=""strong""><prosody rate=""-40%"">{0}</prosody></emphasis> is used in this sentence:", TextUtils.ToUpperWord(word)),
+                    string.Format(@"Note how <emphasis level=""strong""><prosody rate=""-40%"">{0}</prosody></emphasis> is used in this sentence:", SecurityElement.Escape(TextUtils.ToUpperWord(word))),
                     "The following sentence illustrates this concept:",
-                    string.Format(@"Listen to <emphasis level=""strong""><prosody rate=""-40%"">{0}</prosody></emphasis> used in this sentence:", TextUtils.ToUpperWord(word))
+                    string.Format(@"Listen to <emphasis level=""strong""><prosody rate=""-40%"">{0}</prosody></emphasis> used in this sentence:", SecurityElement.Escape(TextUtils.ToUpperWord(word)))
                     
                 };
 
@@ -197,14 +198,15 @@ namespace QuadeTia.Vocab.Framework_Extensions
 
                 result.Append(@"<sentence>");
 
-                string emphasisedExampleSentence = ConvertWrittenSentenceToSpoken(exampleSentence);
+                string emphasisedExampleSentence = SecurityElement.Escape(ConvertWrittenSentenceToSpoken(exampleSentence));
 
                 try
                 {
-                    // Emphasises the word and its forms in the abbreviation-expanded text. The
-                    // word is not regex-escaped, so a word with pattern characters can throw, and
-                    // the catch then keeps the expanded text.
-                    emphasisedExampleSentence = Regex.Replace(emphasisedExampleSentence, string.Format("({0}[a-z]*)", TextUtils.ToUpperWord(word)), @"<emphasis level=""strong"">$1</emphasis>", RegexOptions.IgnoreCase | RegexOptions.Multiline | RegexOptions.Singleline);
+                    // Emphasises the word and its forms in the expanded, XML-escaped text, never
+                    // right after an '&' so an entity stays whole. The word is not regex-escaped,
+                    // so a word with pattern characters can throw, and the catch then keeps the
+                    // expanded text.
+                    emphasisedExampleSentence = Regex.Replace(emphasisedExampleSentence, string.Format("(?<!&)({0}[a-z]*)", SecurityElement.Escape(TextUtils.ToUpperWord(word))), @"<emphasis level=""strong"">$1</emphasis>", RegexOptions.IgnoreCase | RegexOptions.Multiline | RegexOptions.Singleline);
                 }
                 catch { }
                 
