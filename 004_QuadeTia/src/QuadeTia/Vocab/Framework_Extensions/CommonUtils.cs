@@ -187,9 +187,6 @@ namespace QuadeTia.Vocab.Framework_Extensions
                     
                 };
 
-                // Reseeding with the same millisecond value as a moment ago usually repeats the
-                // earlier draw's sequence, so the two choices are correlated.
-                r = new Random(DateTime.Now.Millisecond);
                 int index = r.Next(0, beforeCluePhrases.Length);
 
                 result.Append(@"<sentence>"); 
