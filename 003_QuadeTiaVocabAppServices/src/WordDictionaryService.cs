@@ -206,17 +206,6 @@ namespace QuadeTia.Vocab.App_Services
 
         private void importWordsFromExcel(ExcelAsyncTaskInput input, DoWorkEventArgs e)
         {
-            // Import replaces the whole list: all existing words are removed before the file is
-            // read.
-            var deleteOldData = _dictRepository.ClearDictionaryWords();
-            if(!deleteOldData.Success)
-            {
-                var failureResult = new ExcelImportExportCompletedEventArg(false, "Error deleting all old dictionary entries. " + deleteOldData.Message,
-                                                                           ExcelWorkTypes.ImportToDictionary, input.ExcelFilePath);
-                e.Result = failureResult;
-                return;
-            }
-
             try
             {
                 HSSFWorkbook hssfwb;
@@ -236,7 +225,7 @@ namespace QuadeTia.Vocab.App_Services
 
                 // Only the first sheet is read. Row 0 is the header, and data starts at row 1.
                 var sheet = hssfwb.GetSheetAt(0);
-                var totalRows = sheet.PhysicalNumberOfRows;
+                var totalRows = sheet.LastRowNum + 1;
                 if (totalRows == 1)
                 {
                     var res = new ExcelImportExportCompletedEventArg(false, "There is no data row except the header row in the Excel file.", ExcelWorkTypes.ImportToDictionary, input.ExcelFilePath);
@@ -252,6 +241,16 @@ namespace QuadeTia.Vocab.App_Services
                     var res = new ExcelImportExportCompletedEventArg(false, "The Excel sheet has less than 7 columns. Looks like the excel file is not in the expected format.",
                                                                       ExcelWorkTypes.ImportToDictionary, input.ExcelFilePath);
                     e.Result = res;
+                    return;
+                }
+                // Import replaces the whole list: all existing words are removed once the file has
+                // opened as a workbook in the expected format, before its rows are read.
+                var deleteOldData = _dictRepository.ClearDictionaryWords();
+                if(!deleteOldData.Success)
+                {
+                    var failureResult = new ExcelImportExportCompletedEventArg(false, "Error deleting all old dictionary entries. " + deleteOldData.Message,
+                                                                               ExcelWorkTypes.ImportToDictionary, input.ExcelFilePath);
+                    e.Result = failureResult;
                     return;
                 }
                 var excelTotalRows = 0;
@@ -274,11 +273,11 @@ namespace QuadeTia.Vocab.App_Services
                         try
                         {
                             IRow singleRow = sheet.GetRow(i);
-                            ICell keyCell = singleRow.GetCell(0);
+                            ICell keyCell = singleRow == null ? null : singleRow.GetCell(0);
                             var key = keyCell == null ? null : keyCell.StringCellValue;
 
-                            // A missing first cell means an empty row. It is skipped without being
-                            // counted or reported.
+                            // A missing row or first cell means an empty row. It is skipped without
+                            // being counted or reported.
                             if (key == null) //this row is empty
                                 continue;
 
@@ -320,8 +319,7 @@ namespace QuadeTia.Vocab.App_Services
                             {
                                 // Skipped duplicates still report progress, so the bar keeps
                                 // moving across runs of repeated words.
-                                if (ExcelProgressChanged != null)
-                                    ExcelProgressChanged(this, new ProgressChangedEventArgs(percentage, userToken));
+                                _excelWorker.ReportProgress(percentage, userToken);
                                 continue;
                             }
 

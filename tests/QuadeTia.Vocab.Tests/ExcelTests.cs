@@ -2,6 +2,7 @@ using System;
 using System.Collections.Concurrent;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using NPOI.HSSF.UserModel;
 using QuadeTia.Vocab.App_Services;
 using QuadeTia.Vocab.Domain.BOs;
@@ -93,8 +94,9 @@ namespace QuadeTia.Vocab.Tests
         }
 
         [Fact]
-        public void ImportReportsAShortSheetAndAMissingFile()
+        public void ImportReportsAShortSheetAndAMissingFileAndKeepsTheWords()
         {
+            svc.InsertNewWord("abate", "verb", "to lessen", "");
             svc.ImportWordsToDictionaryFromExcelAsync(Sheet("six.xls", 2, 6));
             var shortSheet = Next();
             Assert.False(shortSheet.Result.Success);
@@ -102,6 +104,46 @@ namespace QuadeTia.Vocab.Tests
 
             svc.ImportWordsToDictionaryFromExcelAsync(File("missing.xls"));
             Assert.False(Next().Result.Success);
+            Assert.True(svc.IsWordAlreadyExist("abate"));
+        }
+
+        /// <summary>Runs Post at once on the posting thread, marking that thread while it does.</summary>
+        class MarkingContext : SynchronizationContext
+        {
+            [ThreadStatic] public static bool Posting;
+
+            public override void Post(SendOrPostCallback d, object state)
+            {
+                Posting = true;
+                d(state);
+                Posting = false;
+            }
+        }
+
+        [Fact]
+        public void ImportSkipsBlankRowsAndReportsARepeatedWordThroughTheWorker()
+        {
+            var path = Sheet("gaps.xls", 4, 7);
+            HSSFWorkbook workbook;
+            using (var stream = new FileStream(path, FileMode.Open))
+                workbook = new HSSFWorkbook(stream);
+            var sheet = workbook.GetSheetAt(0);
+            sheet.RemoveRow(sheet.GetRow(2));
+            sheet.GetRow(3).GetCell(0).SetCellValue("word1");
+            using (var stream = new FileStream(path, FileMode.Create))
+                workbook.Write(stream);
+
+            var posted = new ConcurrentQueue<bool>();
+            svc.ExcelProgressChanged += (s, e) => posted.Enqueue(MarkingContext.Posting);
+            var old = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(new MarkingContext());
+            try { svc.ImportWordsToDictionaryFromExcelAsync(path); }
+            finally { SynchronizationContext.SetSynchronizationContext(old); }
+            var import = Next();
+
+            Assert.True(import.Result.Success, import.Result.Message);
+            Assert.Equal("word1,word4", string.Join(",", svc.ListDictionaryWords(true).Select(w => w.Word)));
+            Assert.Equal(new[] { true, true, true }, posted.ToArray());
         }
 
         [Fact]

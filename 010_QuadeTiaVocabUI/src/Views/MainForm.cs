@@ -152,7 +152,6 @@ namespace QuadeTia.Vocab.UI.Views
 
         private void excelDictionaryService_ExcelProgressChanged(object sender, ProgressChangedEventArgs e)
         {
-            // The import also reports from its worker thread; the controls are set on this one.
             if (InvokeRequired)
             {
                 BeginInvoke(new EventHandler<ProgressChangedEventArgs>(excelDictionaryService_ExcelProgressChanged), sender, e);
