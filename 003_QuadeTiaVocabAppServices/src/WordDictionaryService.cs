@@ -489,8 +489,8 @@ namespace QuadeTia.Vocab.App_Services
             }
 
             var indices = _dictRepository.ListDictionaryWords(true);
-            // Data rows follow the header at row 0. The counter advances even when filling a row
-            // fails, leaving that row partly filled.
+            // Data rows follow the header at row 0. A row that fails to fill stops the export with
+            // a failure, and no file is written.
             int rowCount = 1;
             for (int j = 0; j < indices.Count; j++)
             {
@@ -543,8 +543,10 @@ namespace QuadeTia.Vocab.App_Services
                     if(_excelWorker != null)
                         _excelWorker.ReportProgress(percentage);
                 }
-                catch
+                catch (Exception ex)
                 {
+                    e.Result = new ExcelImportExportCompletedEventArg(false, ex.Message, ExcelWorkTypes.ExportFromDictionary, input.ExcelFilePath);
+                    return;
                 }
             }
 
