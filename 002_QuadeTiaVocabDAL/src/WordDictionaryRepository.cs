@@ -238,9 +238,9 @@ namespace QuadeTia.Vocab.DAL
 
                 return count > 0;
             }
-            catch
+            catch (System.Exception exc)
             {
-                return false;
+                throw new System.Exception(exc.Message);
             }
         }
 
@@ -564,9 +564,9 @@ namespace QuadeTia.Vocab.DAL
 
                 return dictionaryWord;
             }
-            catch
+            catch (System.Exception exc)
             {
-                return null;
+                throw new System.Exception(exc.Message);
             }
         }
 
