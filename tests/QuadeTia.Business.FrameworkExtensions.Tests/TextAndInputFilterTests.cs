@@ -1,4 +1,5 @@
 using System;
+using System.Threading.Tasks;
 using QuadeTia.Business.FrameworkExtensions.InputFilters;
 using Xunit;
 
@@ -51,6 +52,15 @@ namespace QuadeTia.Business.FrameworkExtensions.Tests
             Assert.False(Validators.IsValidProductVersionNumber(null));
             Assert.False(Validators.IsValidIntegerNumberWithin10Digits("12345678901"));
             Assert.False(Validators.IsValidIntegerNumberWithin10Digits(null));
+        }
+
+        [Fact]
+        public void EmailValidatorTakesTheWholeTextAndAnswersLongTextAtOnce()
+        {
+            Assert.False(Validators.IsValidEmailAddress("Write to\njohn.doe@mail.example.com\nplease"));
+            var check = Task.Run(() => Validators.IsValidEmailAddress("john.smith.jane.doe.mary.jones.fred.bloggs.anne.lee.tom.ray.sam.joe.kim"));
+            Assert.True(check.Wait(5000));
+            Assert.False(check.Result);
         }
 
         [Fact]

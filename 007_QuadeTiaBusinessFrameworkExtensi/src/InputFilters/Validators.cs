@@ -8,8 +8,8 @@ namespace QuadeTia.Business.FrameworkExtensions.InputFilters
         private const string ProductKeyRegex = @"\A[\w]{1,50}\Z";
         public const string ProductIdRegex = @"\A[\d]{1,2}\Z";
         public const string SEOFriendlyNameRegex = @"\A[\w-]{1,127}\Z";
-        public const string MaxTenDigitIntegerRegex = @"\A[\d]{1,10}\Z";
-        public const string EmailAddressRegex = @"^([0-9a-zA-Z]([\+\-_\.][0-9a-zA-Z]+)*)+@(([0-9a-zA-Z][-\w]*[0-9a-zA-Z]*\.)+[a-zA-Z0-9]{2,17})$";
+        public const string MaxTenDigitIntegerRegex = @"\A[\d]{1,10}\z";
+        public const string EmailAddressRegex = @"^[0-9a-zA-Z]+([\+\-_\.][0-9a-zA-Z]+)*@(([0-9a-zA-Z][-\w]*\.)+[a-zA-Z0-9]{2,17})\z";
         public const string LetterTemplateTagRegex = @"%[\w_]+%";
 
         public static bool IsValidIntegerNumberWithin10Digits(string input)
@@ -27,7 +27,7 @@ namespace QuadeTia.Business.FrameworkExtensions.InputFilters
         {
             try
             {
-                return Regex.IsMatch(emailAddress, EmailAddressRegex, RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Multiline | RegexOptions.Singleline | RegexOptions.IgnorePatternWhitespace);
+                return Regex.IsMatch(emailAddress, EmailAddressRegex, RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline | RegexOptions.IgnorePatternWhitespace);
             }
             catch
             {
