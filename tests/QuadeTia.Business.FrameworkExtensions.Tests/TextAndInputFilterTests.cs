@@ -75,6 +75,13 @@ namespace QuadeTia.Business.FrameworkExtensions.Tests
         }
 
         [Fact]
+        public void SafeHtmlKeepsOrdinaryStylesAsTheyAre()
+        {
+            const string html = "<p style=\"margin-top:2px;padding-left:1em;text-align:left;font-family:'Times New Roman';background:url(/Img/A.png)\">x</p>";
+            Assert.Equal(html, SafeHtml.CleanBodyHtml(html));
+        }
+
+        [Fact]
         public void SafeHtmlTakesTheBodyOfAWholeDocument()
         {
             Assert.Equal("<b>x</b>", SafeHtml.CleanBodyHtml("<html><head><title>t</title></head><body><b>x</b><iframe src=\"http://x.example\"></iframe></body></html>"));

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Text.RegularExpressions;
 using HtmlAgilityPack;
 
 namespace QuadeTia.Business.FrameworkExtensions.InputFilters {
@@ -160,6 +161,9 @@ namespace QuadeTia.Business.FrameworkExtensions.InputFilters {
     private static readonly string[] urlAttributes = { "BACKGROUND", "DYNSRC", "HREF", "LOWSRC", "SRC" };
 
     private static readonly string[] allowedUrlSchemes = { Uri.UriSchemeHttp, Uri.UriSchemeHttps, Uri.UriSchemeFtp, Uri.UriSchemeMailto };
+
+    // The properties behavior, position, top and left (not margin-top or text-align:left) and script in styles.
+    private static readonly Regex unsafeStyleFeatures = new Regex(@"(?<![-\w])(behavior|position|top|left)(?=\s*:)|expression\s*\(|-moz-binding|(java|vb)script\s*:", RegexOptions.IgnoreCase);
     
     /// <summary>
     ///   Removes everything except allowed elements and allowed attributes from HTML.
@@ -187,7 +191,7 @@ namespace QuadeTia.Business.FrameworkExtensions.InputFilters {
     /// <summary>
     ///   Processes the node.
     ///   Removes not allowed attributes;
-    ///   Fix style attribute - remove features available in IE only.
+    ///   Fix style attribute - remove features available in IE only and script features.
     ///</summary>
     ///<param name="node">
     ///   Node to process.</param>
@@ -233,14 +237,11 @@ namespace QuadeTia.Business.FrameworkExtensions.InputFilters {
     }
 
     /// <summary>
-    ///   Clean style (remove features available in IE only).
+    ///   Clean style (remove features available in IE only and script features).
     /// </summary>
     private static void cleanStyle(HtmlAttribute styleAttribute) {
-      var styleValue = styleAttribute.Value.ToLower();
-      styleValue = styleValue.Replace("behavior", "");
-      styleValue = styleValue.Replace("position", "");
-      styleValue = styleValue.Replace("top", "");
-      styleValue = styleValue.Replace("left", "");
+      var styleValue = styleAttribute.Value;
+      while (unsafeStyleFeatures.IsMatch(styleValue)) styleValue = unsafeStyleFeatures.Replace(styleValue, "");
       styleAttribute.Value = styleValue;
     }
 
