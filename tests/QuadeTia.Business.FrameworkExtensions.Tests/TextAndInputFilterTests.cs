@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Threading.Tasks;
 using QuadeTia.Business.FrameworkExtensions.InputFilters;
 using Xunit;
@@ -79,6 +80,15 @@ namespace QuadeTia.Business.FrameworkExtensions.Tests
         {
             const string html = "<p style=\"margin-top:2px;padding-left:1em;text-align:left;font-family:'Times New Roman';background:url(/Img/A.png)\">x</p>";
             Assert.Equal(html, SafeHtml.CleanBodyHtml(html));
+        }
+
+        [Fact]
+        public void SafeHtmlKeepsAllowedMarkupUnderATurkishCulture()
+        {
+            var culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("tr-TR");
+            try { Assert.Equal("<div title=\"t\"><i>hi</i></div>", SafeHtml.CleanBodyHtml("<div title=\"t\"><i>hi</i></div>")); }
+            finally { CultureInfo.CurrentCulture = culture; }
         }
 
         [Fact]

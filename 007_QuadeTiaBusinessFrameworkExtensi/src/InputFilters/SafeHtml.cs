@@ -200,7 +200,7 @@ namespace QuadeTia.Business.FrameworkExtensions.InputFilters {
         if (node.Attributes.Contains("rel"))  node.Attributes.Remove("rel");
         node.Attributes.Add("rel", "nofollow");
       }
-      if (Array.BinarySearch(allowedElements, node.Name.ToUpper()) < 0) {
+      if (Array.BinarySearch(allowedElements, node.Name.ToUpperInvariant()) < 0) {
         node.Name = "PRE";
         node.RemoveAll();
       } else {
@@ -208,10 +208,10 @@ namespace QuadeTia.Business.FrameworkExtensions.InputFilters {
         HtmlAttribute atr;
         foreach (var attribute in node.Attributes) {
           atr = attribute;
-          if (Array.BinarySearch(allowedAttributes, atr.Name.ToUpper()) < 0)  delAttributes.Add(atr);
+          if (Array.BinarySearch(allowedAttributes, atr.Name.ToUpperInvariant()) < 0)  delAttributes.Add(atr);
           else {
-            if (atr.Name.ToUpper() == "STYLE") cleanStyle(atr);
-            else if (Array.IndexOf(urlAttributes, atr.Name.ToUpper()) >= 0 && !isAllowedUrl(atr.Value)) delAttributes.Add(atr);
+            if (atr.Name.ToUpperInvariant() == "STYLE") cleanStyle(atr);
+            else if (Array.IndexOf(urlAttributes, atr.Name.ToUpperInvariant()) >= 0 && !isAllowedUrl(atr.Value)) delAttributes.Add(atr);
           }
         }
         foreach (var delAttribute in delAttributes) {
