@@ -49,12 +49,15 @@ namespace QuadeTia.Business.FrameworkExtensions {
       tmpContext.User = iPrincipal;
       var oldContext = HttpContext.Current;
       HttpContext.Current = tmpContext;
-      var htmlHelper = new HtmlHelper(new ViewContext(tmpControllerContext, new WebFormView(tmpControllerContext, viewName), new ViewDataDictionary(), new TempDataDictionary(), stringWriter), new ViewPage());
-      if (additionalViewData != null && additionalViewData.Count > 0) {
-        foreach (var entry in additionalViewData) htmlHelper.ViewData.Add(entry.Key, entry.Value);
+      try {
+        var htmlHelper = new HtmlHelper(new ViewContext(tmpControllerContext, new WebFormView(tmpControllerContext, viewName), new ViewDataDictionary(), new TempDataDictionary(), stringWriter), new ViewPage());
+        if (additionalViewData != null && additionalViewData.Count > 0) {
+          foreach (var entry in additionalViewData) htmlHelper.ViewData.Add(entry.Key, entry.Value);
+        }
+        htmlHelper.RenderPartial(viewName, model);
+      } finally {
+        HttpContext.Current = oldContext;
       }
-      htmlHelper.RenderPartial(viewName, model);
-      HttpContext.Current = oldContext;
       stringWriter.Flush();
       return stringBuilder.ToString();
     }

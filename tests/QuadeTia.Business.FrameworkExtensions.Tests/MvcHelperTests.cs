@@ -98,5 +98,14 @@ namespace QuadeTia.Business.FrameworkExtensions.Tests
             Assert.Equal("p.aspx?b=x+y%26z&flag=1&a=3", UrlUtils.UpdateUrlWithQueryString("p.aspx?a=1&a=3", update, new string[0]));
             Assert.Null(UrlUtils.UpdateUrlWithQueryString("", update, new string[0]));
         }
+
+        [Fact]
+        public void RenderViewToStringPutsTheRequestBackWhenTheViewFails()
+        {
+            var request = new MvcRequest(new Person());
+            var current = HttpContext.Current;
+            Assert.Throws<System.InvalidOperationException>(() => request.Html.RenderViewToString("Missing", null, null));
+            Assert.Same(current, HttpContext.Current);
+        }
     }
 }
