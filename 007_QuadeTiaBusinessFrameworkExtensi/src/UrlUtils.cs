@@ -149,7 +149,7 @@ namespace QuadeTia.Business.FrameworkExtensions
                     var queries = queryStringMatch.Groups[2].Value.Trim().Split(new[] { '&' });
                     foreach (var aQuery in queries)
                     {
-                        var aQueryObj = aQuery.Split(new[] { '=' });
+                        var aQueryObj = aQuery.Split(new[] { '=' }, 2);
                         if (aQueryObj.Length > 1)
                         {
                             var key = aQueryObj[0].Trim(new[] { '?', ' ' });

@@ -97,6 +97,8 @@ namespace QuadeTia.Business.FrameworkExtensions.Tests
             Assert.Equal("p.aspx?b=x+y%26z&flag=1", UrlUtils.UpdateUrlWithQueryString("p.aspx?", update, new string[0]));
             Assert.Equal("p.aspx?b=x+y%26z&flag=1&a=3", UrlUtils.UpdateUrlWithQueryString("p.aspx?a=1&a=3", update, new string[0]));
             Assert.Null(UrlUtils.UpdateUrlWithQueryString("", update, new string[0]));
+            // a value that holds '=' itself (base64 padding) comes back whole
+            Assert.Equal("p.aspx?b=x+y%26z&flag=1&t=YQ==", UrlUtils.UpdateUrlWithQueryString("p.aspx?t=YQ==", update, new string[0]));
         }
 
         [Fact]
