@@ -55,14 +55,16 @@ namespace QuadeTia.Business.FrameworkExtensions
 
         public static Dictionary<string, object> GetData(Guid token)
         {
-            var data = Records.Find(x => x.Token == token);
+            ServerQueryRecord data;
+            lock (Records) data = Records.Find(x => x.Token == token);
 
             return data == null ? null : data.Data;
         }
 
         public static object GetSingleData(Guid token)
         {
-            var theData = Records.Find(x => x.Token == token);
+            ServerQueryRecord theData;
+            lock (Records) theData = Records.Find(x => x.Token == token);
             if (theData != null)
             {
                 var keyValueCollection = theData.Data;
@@ -84,14 +86,14 @@ namespace QuadeTia.Business.FrameworkExtensions
         public static void RegisterData(Guid token, Dictionary<string, object> data, DateTime? expiryDateTime = null)
         {
             //clear existing expired data
-            Records.RemoveAll(x => x.ExpiryDate < DateTime.Now);
+            lock (Records) Records.RemoveAll(x => x.ExpiryDate < DateTime.Now);
 
             var tokenData = new ServerQueryRecord(token, data);
             //this overrides the the default setting of expiry date (if any)
             if (expiryDateTime.HasValue)
                 tokenData.ExpiryDate = expiryDateTime.Value;
 
-            Records.Add(tokenData);
+            lock (Records) Records.Add(tokenData);
         }
     }
 }

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
 using Xunit;
 
 namespace QuadeTia.Business.FrameworkExtensions.Tests
@@ -23,6 +25,14 @@ namespace QuadeTia.Business.FrameworkExtensions.Tests
             Assert.Null(ServerQueryManager.GetData(expiring));
             Assert.Equal("new", ServerQueryManager.GetSingleData(later));
             Assert.Equal(1, ServerQueryManager.GetSingleData(token));
+        }
+
+        [Fact]
+        public void RecordsRegisteredByRequestsAtTheSameTimeAreAllFound()
+        {
+            var tokens = Enumerable.Range(0, 4000).Select(i => Guid.NewGuid()).ToArray();
+            Parallel.ForEach(tokens, t => { ServerQueryManager.RegisterData(t, "k", t); Assert.Equal(t, ServerQueryManager.GetSingleData(t)); });
+            Assert.All(tokens, t => Assert.Equal(t, ServerQueryManager.GetSingleData(t)));
         }
 
         [Fact]
