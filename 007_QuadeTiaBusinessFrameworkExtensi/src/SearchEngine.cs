@@ -25,8 +25,8 @@ namespace QuadeTia.Business.FrameworkExtensions {
         searchKeyWords = new string[] { };
       } else {
         if (isSearchSentenceMessageHtml) searchSentence = convertHtmlToRawText(searchSentence);
-        searchKeyWords = getWordsFromRawTextSentence(searchSentence);
-        if (isSearchSentenceMessage) searchKeyWords = searchKeyWords.Where(daltafen => !noiseWords.Contains(daltafen)).Distinct();
+        searchKeyWords = getWordsFromRawTextSentence(searchSentence).Distinct();
+        if (isSearchSentenceMessage) searchKeyWords = searchKeyWords.Where(daltafen => !noiseWords.Contains(daltafen));
       }
     }
 

@@ -27,6 +27,10 @@ namespace QuadeTia.Business.FrameworkExtensions.Tests
             Assert.False(engine.IsFullMatch(null, false));
             var empty = new SearchEngine("  ", true, false);
             Assert.Equal(0f, empty.MatchPercent("fox", false));
+            // a repeated search word counts once
+            var twice = new SearchEngine("fox and fox", false, false);
+            Assert.Equal(100f, twice.MatchPercent("a fox and a dog", false));
+            Assert.True(twice.IsFullMatch("a fox and a dog", false));
             Assert.False(empty.IsFullMatch("fox", false));
             Assert.Empty(SearchEngine.GetKeywordsFromSentence(null, false, false));
             Assert.Equal(new[] { "zebra", "apple" }, SearchEngine.GetKeywordsFromSentence("zebra apple", false, false));
