@@ -20,10 +20,12 @@ namespace QuadeTia.Business.FrameworkExtensions
         public static string MD5Encode(string input)
         {
             // Create a new instance of the MD5 object.
-            MD5 md5Hasher = MD5.Create();
-
-            // Convert the input string to a byte array and compute the hash.
-            byte[] hashData = md5Hasher.ComputeHash(Encoding.ASCII.GetBytes(input));
+            byte[] hashData;
+            using (MD5 md5Hasher = MD5.Create())
+            {
+                // Convert the input string to a byte array and compute the hash.
+                hashData = md5Hasher.ComputeHash(Encoding.ASCII.GetBytes(input));
+            }
 
             // Create a new Stringbuilder to collect the bytes
             // and create a string.
