@@ -41,9 +41,10 @@ namespace QuadeTia.Business.FrameworkExtensions {
                 sql.AppendFormat("UPDATE {0} SET ", tableName);
                 sql.Append(string.Join(",", simpleProperties.Select(aVal => string.Format("{0}={1}", aVal.Name, getSqlValue(aVal, tableObj)))));
 
-                if (!string.IsNullOrEmpty(determiningFieldName) &&
-                    !string.IsNullOrWhiteSpace(SafeObjectReader.GetString(determiningFieldValue)))
-                    sql.AppendFormat(" WHERE {0}={1}", determiningFieldName, getSqlValue(determiningFieldValue));
+                if (string.IsNullOrEmpty(determiningFieldName) ||
+                    string.IsNullOrWhiteSpace(SafeObjectReader.GetString(determiningFieldValue)))
+                    return null;
+                sql.AppendFormat(" WHERE {0}={1}", determiningFieldName, getSqlValue(determiningFieldValue));
 
                 return sql.ToString();
             }

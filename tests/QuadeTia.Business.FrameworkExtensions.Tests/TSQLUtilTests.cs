@@ -29,8 +29,10 @@ namespace QuadeTia.Business.FrameworkExtensions.Tests
         {
             Assert.Equal("UPDATE Words SET Name='O''Brien' WHERE Active=1", TSQLUtil.GenerateUpdateQuery("Words", Row, new[] { "Id", "Note" }, "Active", true));
             Assert.Equal("UPDATE Words SET Note='' WHERE Name='it''s'", TSQLUtil.GenerateUpdateQuery("Words", Row, new[] { "Id", "Name" }, "Name", "it's"));
-            Assert.Equal("UPDATE Words SET Note=''", TSQLUtil.GenerateUpdateQuery("Words", Row, new[] { "Id", "Name" }, "Id", null));
-            Assert.Equal("UPDATE Words SET Note=''", TSQLUtil.GenerateUpdateQuery("Words", Row, new[] { "Id", "Name" }, null, 5));
+            // no determining field or value: no statement, never an update of every row
+            Assert.Null(TSQLUtil.GenerateUpdateQuery("Words", Row, new[] { "Id", "Name" }, "Id", null));
+            Assert.Null(TSQLUtil.GenerateUpdateQuery("Words", Row, new[] { "Id", "Name" }, "Id", " "));
+            Assert.Null(TSQLUtil.GenerateUpdateQuery("Words", Row, new[] { "Id", "Name" }, null, 5));
             Assert.StartsWith("INSERT INTO Words (Id,Name,Note) VALUES (", TSQLUtil.GenerateInsertQuery("Words", Row, null));
             Assert.Null(TSQLUtil.GenerateInsertQuery("Words", Row, new[] { "Id", "Name", "Note" }));
             Assert.Null(TSQLUtil.GenerateUpdateQuery("Words", Row, new[] { "Id", "Name", "Note" }, "Id", 5));
