@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using System.Text;
@@ -66,25 +67,24 @@ namespace QuadeTia.Business.FrameworkExtensions {
             }
         }
         public static string ConvertToSQLDateTimeString(DateTime dateTime) {
-            return dateTime.ToString("yyyy-MM-dd HH:mm:ss");
+            return dateTime.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
         }
 
         private static string getSqlValue<T>(PropertyInfo property, T valueObj) {
-            var rawValue = SafeObjectReader.GetString(property.GetValue(valueObj, null));
-            return getSqlValue((object)rawValue);
+            return getSqlValue(property.GetValue(valueObj, null));
         }
         private static string getSqlValue(object rawValue) {
             var s = SafeObjectReader.GetString(rawValue);
-            var typName = rawValue.GetType().ToString();
-            if (typName.Contains("Int32") || typName.Contains("Int64"))
+            var typName = rawValue == null ? string.Empty : rawValue.GetType().ToString();
+            if (typName == "System.Int32" || typName == "System.Int64")
                 return s;
-            else if (typName.Contains("Boolean"))
+            else if (typName == "System.Boolean")
                 return Convert.ToBoolean(rawValue) ? "1" : "0";
-            else if (typName.Contains("System.DateTime")) {
+            else if (typName == "System.DateTime") {
                 if(string.IsNullOrWhiteSpace(s))
                     return "''";
                 else
-                    return string.Format("convert(datetime, '{0}', 103)", Convert.ToDateTime(rawValue).ToShortDateString());
+                    return string.Format("convert(datetime, '{0}', 120)", ConvertToSQLDateTimeString(Convert.ToDateTime(rawValue)));
             }
             else
                 return string.IsNullOrWhiteSpace(s) ? "''" : string.Format("'{0}'", s.Replace("'", "''"));

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using QuadeTia.Vocab.Domain.BOs.DTOs;
 using Xunit;
 
@@ -16,6 +17,13 @@ namespace QuadeTia.Business.FrameworkExtensions.Tests
         }
 
         static readonly Word Row = new Word { Id = 5, Name = "O'Brien", Note = null, Tags = new[] { "x" } };
+
+        class Entry
+        {
+            public int Id { get; set; }
+            public bool Active { get; set; }
+            public DateTime Added { get; set; }
+        }
 
         [Fact]
         public void InsertAndUpdateQueriesTakeTheSimplePropertiesButTheExcludedOnes()
@@ -37,6 +45,25 @@ namespace QuadeTia.Business.FrameworkExtensions.Tests
             Assert.Null(TSQLUtil.GenerateInsertQuery("Words", Row, new[] { "Id", "Name", "Note" }));
             Assert.Null(TSQLUtil.GenerateUpdateQuery("Words", Row, new[] { "Id", "Name", "Note" }, "Id", 5));
             Assert.Equal("2024-02-29 13:05:09", TSQLUtil.ConvertToSQLDateTimeString(new DateTime(2024, 2, 29, 13, 5, 9)));
+        }
+
+        [Fact]
+        public void ValuesAreWrittenByTheirTypeWhateverTheCulture()
+        {
+            var culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("fi-FI");
+            try
+            {
+                var entry = new Entry { Id = 5, Active = true, Added = new DateTime(2024, 2, 29, 13, 5, 9) };
+                Assert.Equal("INSERT INTO Entries (Id,Active,Added) VALUES (5,1,convert(datetime, '2024-02-29 13:05:09', 120))",
+                    TSQLUtil.GenerateInsertQuery("Entries", entry, null));
+                Assert.Equal("UPDATE Entries SET Active=1,Added=convert(datetime, '2024-02-29 13:05:09', 120) WHERE Added=convert(datetime, '2024-02-29 13:05:09', 120)",
+                    TSQLUtil.GenerateUpdateQuery("Entries", entry, new[] { "Id" }, "Added", entry.Added));
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
         }
 
         [Fact]
