@@ -123,13 +123,12 @@ namespace QuadeTia.Business.FrameworkExtensions {
                         }
                     }
 
-                    var myReader = myCommand.ExecuteReader();
-
                     var ds = new DataSet();
                     var result = new DataTable("result");
 
                     ds.Tables.Add(result);
-                    ds.Load(myReader, LoadOption.PreserveChanges, new[] { ds.Tables[0] });
+                    using (var myReader = myCommand.ExecuteReader())
+                        ds.Load(myReader, LoadOption.PreserveChanges, new[] { ds.Tables[0] });
 
                     var rTable = ds.Tables[0];
 
@@ -156,13 +155,12 @@ namespace QuadeTia.Business.FrameworkExtensions {
                 if (myConn.State != ConnectionState.Open)
                     myConn.Open();
                 using (var myCommand = new SqlCommand(query, myConn)) {
-                    var myReader = myCommand.ExecuteReader();
-
                     var ds = new DataSet();
                     var result = new DataTable("result");
 
                     ds.Tables.Add(result);
-                    ds.Load(myReader, LoadOption.PreserveChanges, new[] { ds.Tables[0] });
+                    using (var myReader = myCommand.ExecuteReader())
+                        ds.Load(myReader, LoadOption.PreserveChanges, new[] { ds.Tables[0] });
 
                     var rTable = ds.Tables[0];
 
