@@ -87,7 +87,8 @@ namespace QuadeTia.Business.FrameworkExtensions
             if (pageSize > 0 && currentPage > 0)
                 data = data.Skip((currentPage - 1) * pageSize);
 
-            data = data.Take(pageSize);
+            if (pageSize > 0)
+                data = data.Take(pageSize);
 
             return data;
         }

@@ -82,6 +82,8 @@ namespace QuadeTia.Business.FrameworkExtensions.Tests
             Assert.Equal(new[] { 3, 4 }, Products().ApplyPaging(2, 2).Select(p => p.Id));
             Assert.Equal(new[] { 1, 2, 3 }, Products().ApplyPaging(1, 3).Select(p => p.Id));
             Assert.Equal(new[] { 1, 2 }, Products().ApplyPaging(0, 2).Select(p => p.Id));
+            // page size zero: no paging
+            Assert.Equal(new[] { 1, 2, 3, 4 }, Products().ApplyPaging(1, 0).Select(p => p.Id));
         }
 
         class MemoryResponse : HttpResponseBase
