@@ -69,6 +69,14 @@ namespace QuadeTia.Business.FrameworkExtensions.Tests
         }
 
         [Fact]
+        public void TableKeepsTheGivenStyleBeforeItsOwnRules()
+        {
+            var html = new MvcRequest(new Person()).Html;
+            Assert.Equal("<table style=\"color:red;border-spacing:2px;width:95%;\"></table>",
+                html.TwoColumnTable(EnTableRenderType.Table, style: "color:red").ToHtmlString());
+        }
+
+        [Fact]
         public void MaxLengthComesFromTheStringLengthRule()
         {
             var request = new MvcRequest(new Person());

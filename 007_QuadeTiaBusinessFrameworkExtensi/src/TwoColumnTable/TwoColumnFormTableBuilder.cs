@@ -143,24 +143,25 @@ namespace QuadeTia.Business.FrameworkExtensions.TwoColumnTable
         private string renderUsingTableHtml5()
         {
             TagBuilder mainTagBuilder = new TagBuilder("table");
-            // A non-empty cell spacing replaces the style given to the constructor. The border and
-            // width rules below are then appended to the result.
-            if (!String.IsNullOrEmpty(_cellSpacing)) _style = String.Format("border-spacing:{0};", _cellSpacing);
+            // A non-empty cell spacing is appended to the style given to the constructor. The border
+            // and width rules below are then appended to the result.
+            string style = _style;
+            if (!String.IsNullOrEmpty(_cellSpacing)) style += String.Format("border-spacing:{0};", _cellSpacing);
             if (!String.IsNullOrEmpty(ID)) mainTagBuilder.MergeAttribute("id", ID);
-            // With no style, a collapsed border still becomes its own style attribute. Otherwise
-            // it is appended only if the style does not already mention border-collapse.
-            if (String.IsNullOrEmpty(_style))
+            // With no style, a collapsed border starts the style. Otherwise it is appended only if
+            // the style does not already mention border-collapse.
+            if (String.IsNullOrEmpty(style))
             {
-                if (_borderCollapsed) mainTagBuilder.MergeAttribute("style", "border-collapse:collapse;");
+                if (_borderCollapsed) style = "border-collapse:collapse;";
             }
             else
             {
-                if (_borderCollapsed && !_style.ToLower().Contains("border-collapse")) _style += "border-collapse:collapse;";
+                if (_borderCollapsed && !style.ToLower().Contains("border-collapse")) style += "border-collapse:collapse;";
             }
             if (!String.IsNullOrEmpty(_width))
-                _style += String.Format("width:{0};", _width);
+                style += String.Format("width:{0};", _width);
             if (!String.IsNullOrEmpty(_className)) mainTagBuilder.MergeAttribute("class", _className);
-            if (!String.IsNullOrEmpty(_style)) mainTagBuilder.MergeAttribute("style", _style);
+            if (!String.IsNullOrEmpty(style)) mainTagBuilder.MergeAttribute("style", style);
             StringBuilder rowBuilder = new StringBuilder();
             TagBuilder tableRow;
             foreach (TableRow aRow in rows)
