@@ -107,12 +107,11 @@ namespace QuadeTia.Business.FrameworkExtensions.TwoColumnTable
                 divRow = new TagBuilder("div");
                 divRow.MergeAttribute("style", "height:25px; margin:" + _cellSpacing + ";");
 
-                // With no left HTML, the row gets only one div, sized to the right-column
-                // percentage.
+                // With no left HTML, the row gets only one div, as wide as the whole row.
                 if (String.IsNullOrEmpty(aRow.LeftColumnHtml))
                 {
                     var aDiv = new TagBuilder("div") { InnerHtml = aRow.RightColumnHtml };
-                    aDiv.MergeAttribute("style", "width:" + RightColumnPercentage + "%");
+                    aDiv.MergeAttribute("style", "width:100%");
                     divRow.InnerHtml = aDiv.ToString();
                     rowBuilder.Append(divRow);
                 }
