@@ -87,7 +87,7 @@ namespace QuadeTia.Business.FrameworkExtensions.WebResourceManager
                         return "Image/png";
 
                 }
-            return null;
+            return CommonUtils.GetMimeFromExtension((extension ?? string.Empty).TrimStart('.'));
         }
     
     }
