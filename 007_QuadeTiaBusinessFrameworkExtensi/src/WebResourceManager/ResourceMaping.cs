@@ -54,7 +54,7 @@ namespace QuadeTia.Business.FrameworkExtensions.WebResourceManager
                                 content = content.Replace(match.Groups[0].Value, newUrl);
                             }
                         }
-                        var b = System.Text.Encoding.ASCII.GetBytes(content);
+                        var b = System.Text.Encoding.UTF8.GetBytes(content);
                         resourceStream.Close();
                         resourceStream.Dispose();
                         resourceStream = new MemoryStream(b);
