@@ -175,6 +175,7 @@ namespace QuadeTia.SmartDialogControls.Tests
                 { new ReloadPageTask(), "{\"Name\":\"ReloadPageTask\",\"Value\":\"\"}" },
                 { new NavigateUrlTask("/a?b=1"), "{\"Name\":\"NavigateUrlTask\",\"Value\":\"\\/a?b=1\"}" },
                 { new ExecuteJavaScriptTask("alert(\"1\")"), "{\"Name\":\"ExecuteJavaScriptTask\",\"Value\":\"alert(\\\"1\\\")\"}" },
+                { new ExecuteJavaScriptTask("alert(\"Zoë\")"), "{\"Name\":\"ExecuteJavaScriptTask\",\"Value\":\"alert(\\\"Zoë\\\")\"}" },
                 { new CallJavaScriptFunctionTask("refresh"), "{\"Name\":\"CallJavaScriptFunctionTask\",\"Value\":\"refresh\"}" },
                 { new UpdateHtmlOfAnElementTask("#x"), "{\"Name\":\"UpdateHtmlOfAnElementTask\",\"Value\":\"{\\\"SelectionType\\\":\\\"Closest\\\",\\\"Selector\\\":\\\"#x\\\"}\"}" },
                 { new HideElementTask("li") { JQuerySelectionType = JQuerySelectionTypes.Direct },

@@ -25,7 +25,7 @@ namespace QuadeTia.SmartDialogControls.Infrastructure
             DataContractJsonSerializer serializer = new DataContractJsonSerializer(obj.GetType());
             MemoryStream ms = new MemoryStream();
             serializer.WriteObject(ms, obj);
-            string json = Encoding.Default.GetString(ms.ToArray());
+            string json = Encoding.UTF8.GetString(ms.ToArray());
             ms.Dispose();
             return json;
         }
