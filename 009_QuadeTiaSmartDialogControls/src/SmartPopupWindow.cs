@@ -111,13 +111,13 @@ namespace QuadeTia.SmartDialogControls
                 lControl.MergeAttribute("id", id); 
                 lControl.MergeAttribute("onClick", lJavaScriptFnctionCall);
                 lControl.MergeAttribute("title", string.IsNullOrEmpty(setting.ControlTitle) ? setting.ControlText : setting.ControlTitle);
-                // This writes back into the caller's setting object. Rendering the same setting
-                // again appends "quadetiaSmartDialogCtrlButtonByScript" a second time.
-                setting.ControlCSSClassName = string.IsNullOrWhiteSpace(setting.ControlCSSClassName) ? "quadetiaSmartDialogCtrlButtonByScript" : string.Format("{0} {1}", setting.ControlCSSClassName, "quadetiaSmartDialogCtrlButtonByScript");
+                // The class is built locally, so the caller's setting object stays as given and
+                // rendering it again adds "quadetiaSmartDialogCtrlButtonByScript" only once.
+                string lClassName = string.IsNullOrWhiteSpace(setting.ControlCSSClassName) ? "quadetiaSmartDialogCtrlButtonByScript" : string.Format("{0} {1}", setting.ControlCSSClassName, "quadetiaSmartDialogCtrlButtonByScript");
                 // After the previous line this is always non-empty, so the class is always set.
-                if (!string.IsNullOrEmpty(setting.ControlCSSClassName))
+                if (!string.IsNullOrEmpty(lClassName))
                 {
-                    lControl.MergeAttribute("class", setting.ControlCSSClassName);
+                    lControl.MergeAttribute("class", lClassName);
                 }
 
                 TagBuilder lImgButton = new TagBuilder("img");
@@ -158,8 +158,7 @@ namespace QuadeTia.SmartDialogControls
             else if (setting.InvokerControl == InvokerControlTypes.BigButton)
             {
                 // Like the default branch this renders an anchor, but it also adds the script
-                // button class, with the same write-back to the setting as the image-and-text
-                // branch.
+                // button class, built locally as in the image-and-text branch.
                 TagBuilder lControl = new TagBuilder("a");
                 // The call runs from a javascript: href, so the link needs no onclick and does not
                 // navigate.
@@ -170,10 +169,10 @@ namespace QuadeTia.SmartDialogControls
                 {
                     lControl.MergeAttribute("style", setting.TextCSSStyle);
                 }
-                setting.ControlCSSClassName = string.IsNullOrWhiteSpace(setting.ControlCSSClassName) ? "quadetiaSmartDialogCtrlButtonByScript" : string.Format("{0} {1}", setting.ControlCSSClassName, "quadetiaSmartDialogCtrlButtonByScript");
-                if (!string.IsNullOrEmpty(setting.ControlCSSClassName))
+                string lClassName = string.IsNullOrWhiteSpace(setting.ControlCSSClassName) ? "quadetiaSmartDialogCtrlButtonByScript" : string.Format("{0} {1}", setting.ControlCSSClassName, "quadetiaSmartDialogCtrlButtonByScript");
+                if (!string.IsNullOrEmpty(lClassName))
                 {
-                    lControl.MergeAttribute("class", setting.ControlCSSClassName);
+                    lControl.MergeAttribute("class", lClassName);
                 }
                 lControl.SetInnerText(setting.ControlText);
                 return MvcHtmlString.Create(lControl + lDialogHtml);

@@ -89,13 +89,13 @@ namespace QuadeTia.SmartDialogControls
                 lControl.MergeAttribute("id", controlId);
                 lControl.MergeAttribute("onClick", lJavaScriptFnctionCall);
                 lControl.MergeAttribute("title", string.IsNullOrEmpty(setting.ControlTitle) ? setting.ControlText : setting.ControlTitle);
-                // This changes the caller's setting, so rendering the same setting twice doubles
-                // the appended class name.
-                setting.ControlCSSClassName = string.IsNullOrWhiteSpace(setting.ControlCSSClassName) ? "quadetiaSmartDialogCtrlButtonByScript" :
+                // The class is built locally, so the caller's setting stays as given and can be
+                // rendered again.
+                string lClassName = string.IsNullOrWhiteSpace(setting.ControlCSSClassName) ? "quadetiaSmartDialogCtrlButtonByScript" :
                                                   string.Format("{0} {1}", setting.ControlCSSClassName, "quadetiaSmartDialogCtrlButtonByScript");
-                if (!string.IsNullOrEmpty(setting.ControlCSSClassName))
+                if (!string.IsNullOrEmpty(lClassName))
                 {
-                    lControl.MergeAttribute("class", setting.ControlCSSClassName);
+                    lControl.MergeAttribute("class", lClassName);
                 }
 
 
@@ -141,13 +141,12 @@ namespace QuadeTia.SmartDialogControls
                 {
                     lControl.MergeAttribute("style", setting.TextCSSStyle);
                 }
-                // This has the same write-back to the caller's setting as the image-and-text
-                // branch.
-                setting.ControlCSSClassName = string.IsNullOrWhiteSpace(setting.ControlCSSClassName) ? "quadetiaSmartDialogCtrlButtonByScript" :
+                // The class is built locally, as in the image-and-text branch.
+                string lClassName = string.IsNullOrWhiteSpace(setting.ControlCSSClassName) ? "quadetiaSmartDialogCtrlButtonByScript" :
                                                     string.Format("{0} {1}", setting.ControlCSSClassName, "quadetiaSmartDialogCtrlButtonByScript");
-                if (!string.IsNullOrEmpty(setting.ControlCSSClassName))
+                if (!string.IsNullOrEmpty(lClassName))
                 {
-                    lControl.MergeAttribute("class", setting.ControlCSSClassName);
+                    lControl.MergeAttribute("class", lClassName);
                 }
                 lControl.SetInnerText(setting.ControlText);
 
