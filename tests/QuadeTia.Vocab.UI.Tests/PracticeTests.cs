@@ -1,7 +1,10 @@
+using System.Data.SQLite;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using QuadeTia.Vocab.DAL;
 using QuadeTia.Vocab.Domain.BOs.Entities;
+using QuadeTia.Vocab.SharedResources;
 using QuadeTia.Vocab.Tiers_Hub;
 using QuadeTia.Vocab.UI.MDIFramework;
 using QuadeTia.Vocab.UI.Properties;
@@ -97,6 +100,39 @@ namespace QuadeTia.Vocab.UI.Tests
             var result = ui.WaitForForm<ExamResult>();
             ui.Ui(() => result.Close());
             Assert.NotEqual(before?.ID, LatestExam().ID);
+        }
+
+        private static void Sql(string sql)
+        {
+            using (var connection = new SQLiteConnection(DBMManager.GetSQLConnectionString(AppConstants.DictionaryDatabaseFilePath)))
+            using (var command = new SQLiteCommand(sql, connection))
+            {
+                connection.Open();
+                command.ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>A database error while the questions are generated is shown and the window stays ready to start.</summary>
+        [Fact]
+        public void PracticeTestReportsAFailedQuestionGeneration()
+        {
+            ui.SetWords(TwelveWords);
+            var practice = ui.Open(WindowNames.Practice);
+            Sql("ALTER TABLE examWords RENAME TO examWordsAside");
+            try
+            {
+                ui.Post(() =>
+                {
+                    Find<CheckBox>(practice, "chkDontRepeatPreviousQ").Checked = true;
+                    Find<Button>(practice, "btnStart").PerformClick();
+                });
+                Assert.Contains("examWords", ui.CloseMessageBox());
+            }
+            finally
+            {
+                Sql("ALTER TABLE examWordsAside RENAME TO examWords");
+            }
+            Assert.True(ui.Ui(() => Find<Button>(practice, "btnStart").Visible));
         }
 
         [Fact]

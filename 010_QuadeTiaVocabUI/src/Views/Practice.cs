@@ -140,8 +140,13 @@ namespace QuadeTia.Vocab.UI.Views
             questionGenerator.DoWork -= new DoWorkEventHandler(questionGenerator_DoWork);
             questionGenerator.RunWorkerCompleted -= new RunWorkerCompletedEventHandler(questionGenerator_RunWorkerCompleted);
             questionGenerator.Dispose();
-            // If DoWork threw, questions keeps its previous value, which can be null after a
-            // finished exam, and this line then throws.
+            // If DoWork threw, questions keeps its previous value (null after a finished exam), so
+            // the error is shown and the exam does not start.
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message, "Error generating questions.");
+                return;
+            }
             if (questions.Length == 0)
             {
                 MessageBox.Show("No words found that matches your query.");
@@ -211,12 +216,14 @@ namespace QuadeTia.Vocab.UI.Views
             int j = 0;
             string[] wrongChoices = _dictService.GetWrongChoicesForExam(4, correctAnswer);
             // Fewer than four wrong choices would overrun wrongChoices in the loops below. On this
-            // path the radios keep the previous question's texts.
+            // path the radios are cleared, so no text of the previous question is left to answer.
             if (wrongChoices.Length < 4)
             {
                 MessageBox.Show("You do not have enough Word entries with meanings in your " + Environment.NewLine +
                    "dictionary to generate random choices. Please add at least 10 " + Environment.NewLine +
                    "word entries in your dictionary to attend a practice test.");
+                rdoAnswerChoice0.Text = rdoAnswerChoice1.Text = rdoAnswerChoice2.Text = rdoAnswerChoice3.Text = rdoAnswerChoice4.Text = string.Empty;
+                rdoNoAnswer.Checked = true;
                 return;
             }
             for (int i = 0; i < randomSlotForCorrectAnswer; i++)
