@@ -1,10 +1,13 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using QuadeTia.Vocab.Tiers_Hub;
 using QuadeTia.Vocab.UI.MDIFramework;
 using QuadeTia.Vocab.UI.Properties;
+using QuadeTia.Vocab.UI.Views;
 using QuadeTia.Vocab.UI.Views.Dialogs;
 using Xunit;
 using static QuadeTia.Vocab.UI.Tests.UiFixture;
@@ -221,6 +224,33 @@ namespace QuadeTia.Vocab.UI.Tests
             ui.Until(() => Item(window, "toolStripButtonPlayWords").Enabled && !Item(window, "toolStripButtonStop").Enabled, "the recitation to end");
             var wav = Directory.GetFiles(wavFolder).Except(before).Single();
             Assert.True(new FileInfo(wav).Length > 20000);
+        }
+
+        /// <summary>A saved voice that is no longer installed gives way to the first voice, selected and shown.</summary>
+        [Fact]
+        public void FallsBackToTheFirstVoiceWhenTheSavedVoiceIsNotInstalled()
+        {
+            MemorizerUIStates.Default.voiceName = "No Such Voice";
+            var window = ui.Open(WindowNames.SearchWindow);
+            Assert.Equal(new object[] { 0, true }, ui.Ui(() =>
+            {
+                var voices = (ToolStripComboBox)Item(window, "toolStripComboBoxVoices");
+                return new object[] { voices.SelectedIndex, voices.Text == (string)voices.Items[0] };
+            }));
+        }
+
+        /// <summary>With no voice for the culture (espeak-ng has none for Faroese) play and recite are both off.</summary>
+        [Fact]
+        public void ReciteIsOffWhenNoVoiceIsInstalled()
+        {
+            ui.Post(() =>
+            {
+                Thread.CurrentThread.CurrentUICulture = new CultureInfo("fo-FO");
+                Item(ui.Main, "toolStripButtonSearchWindow").PerformClick();
+            });
+            Assert.Contains("You do not have any voice installed", ui.CloseMessageBox());
+            var window = ui.WaitForForm<SearchWindow>();
+            Assert.Equal(new[] { false, false }, ui.Ui(() => new[] { Item(window, "toolStripButtonPlayWords").Enabled, Grid(window).ContextMenuStrip.Items["reciteToolStripMenuItem"].Enabled }));
         }
 
         [Fact]

@@ -129,18 +129,18 @@ namespace QuadeTia.Vocab.UI.Views
 				if (toolStripComboBoxVoices.ComboBox.Items.Count == 0)
 				{
 					toolStripButtonPlayWords.Enabled = false;
+					reciteToolStripMenuItem.Enabled = false;
 					MessageBox.Show("You do not have any voice installed in your PC, so you wont be able to get the Word Recitation feature.");
 				}
 
-				// Setting Text to a saved voice that is no longer installed can leave nothing
-				// selected or throw. The catch falls back to the first voice before SelectVoice is
-				// called.
+				// A saved voice that is no longer installed is not in the list, so the first voice is
+				// selected before SelectVoice is called.
 				if (toolStripComboBoxVoices.Items.Count > 0)
 				{
 					try
 					{
 						if (!string.IsNullOrEmpty(MemorizerUIStates.Default.voiceName))
-							toolStripComboBoxVoices.Text = MemorizerUIStates.Default.voiceName;
+							toolStripComboBoxVoices.SelectedIndex = Math.Max(0, toolStripComboBoxVoices.FindStringExact(MemorizerUIStates.Default.voiceName));
 						else
 							toolStripComboBoxVoices.SelectedIndex = 0;
 					}
