@@ -270,6 +270,13 @@ namespace QuadeTia.Vocab.UI.Views
 			}
 			catch (Exception ex)
 			{
+				// Nothing new is spoken, so unless earlier speech goes on no SpeakCompleted turns the
+				// buttons back; play stays off without a voice, as Search_Load left it.
+				if (_speaker.State != SynthesizerState.Speaking)
+				{
+					toolStripButtonPlayWords.Enabled = toolStripComboBoxVoices.Items.Count > 0;
+					toolStripButtonStop.Enabled = false;
+				}
 				MessageBox.Show(ex.Message, "Error reciting selected sentence from Dictionary.com");
 			}
 		}
@@ -288,14 +295,15 @@ namespace QuadeTia.Vocab.UI.Views
 			try
 			{
 				var pOfS = CommonUtils.RetrievePartsOfSpeechFromText(CommonUtils.GetSelectedTextInBrowser(webBrowser1));
-				// The grid cell is set before the database update runs. If the update fails or
-				// throws, the grid still shows the new text until the list is reloaded.
-				SelectedPartsOfSpeech = pOfS;
 				var word = _myDictionaryService.GetDictionaryWord(SelectedWord);
 				word.PartsOfSpeech = pOfS;
 				var info = _myDictionaryService.UpdateWord(word);
+				// The grid cell is set only after the database update succeeded, so a failed or
+				// throwing update leaves the grid as the database has it.
 				if (!info.Success)
 					MessageBox.Show("Error updating local database from the selected part of Dictionary.com. " + info.Message);
+				else
+					SelectedPartsOfSpeech = pOfS;
 			}
 			catch (Exception ex)
 			{
@@ -308,12 +316,13 @@ namespace QuadeTia.Vocab.UI.Views
 			try
 			{
 				var descrp = CommonUtils.GetSelectedTextInBrowser(webBrowser1).ToUpperWord();
-				SelectedWordMeaning = descrp;
 				var word = _myDictionaryService.GetDictionaryWord(SelectedWord);
 				word.Explanation = descrp;
 				var info = _myDictionaryService.UpdateWord(word);
 				if (!info.Success)
 					MessageBox.Show("Error updating local database from the selected part of Dictionary.com. " + info.Message);
+				else
+					SelectedWordMeaning = descrp;
 			}
 			catch (Exception ex)
 			{
@@ -331,13 +340,14 @@ namespace QuadeTia.Vocab.UI.Views
 					// A full stop is added when missing, so "It rained" is stored as "It rained.".
 					if (!eSent.EndsWith("."))
 						eSent = eSent + ".";
-					SelectedExampleSentence = eSent;
 					var word = _myDictionaryService.GetDictionaryWord(SelectedWord);
 					word.ExampleSentence = eSent;
 					var info = _myDictionaryService.UpdateWord(word);
 
 					if (!info.Success)
 						MessageBox.Show("Error updating local database from the selected part of Dictionary.com. " + info.Message);
+					else
+						SelectedExampleSentence = eSent;
 				}
 			}
 			catch (Exception ex)
@@ -438,9 +448,9 @@ namespace QuadeTia.Vocab.UI.Views
 
 					if (UserChoices.Default.warnWordDeletion)
 					{
-						var warnBeforeDelete = new Dialogs.WarnAboutDeletion();
-						if (warnBeforeDelete.ShowDialog() == DialogResult.No)
-							return;
+						using (var warnBeforeDelete = new Dialogs.WarnAboutDeletion())
+							if (warnBeforeDelete.ShowDialog() == DialogResult.No)
+								return;
 					}
 
 					var info = _myDictionaryService.DeleteWord(word);
@@ -500,13 +510,15 @@ namespace QuadeTia.Vocab.UI.Views
 
 		private void bindingNavigatorAddNewItem_Click(object sender, EventArgs e)
 		{
-			var modalAddNewWord = new Dialogs.NewWordInput();
-			modalAddNewWord.ShowDialog();
-			if (modalAddNewWord.WordAdded)
+			using (var modalAddNewWord = new Dialogs.NewWordInput())
 			{
-				txtKeyWord.Text = modalAddNewWord.LastEnteredWord;
-				// The filter box now holds the new word, so the refreshed list shows that entry.
-				dictionaryBindingSource.DataSource = getFilteredRows();
+				modalAddNewWord.ShowDialog();
+				if (modalAddNewWord.WordAdded)
+				{
+					txtKeyWord.Text = modalAddNewWord.LastEnteredWord;
+					// The filter box now holds the new word, so the refreshed list shows that entry.
+					dictionaryBindingSource.DataSource = getFilteredRows();
+				}
 			}
 		}
 
@@ -525,11 +537,11 @@ namespace QuadeTia.Vocab.UI.Views
 			// still opens the dialog.
 			if (word == null)
 				return;
-			var wordChanger = new Dialogs.WordChanger(word);
-			if (wordChanger.ShowDialog() == DialogResult.OK)
-			{
-				dictionaryBindingSource.DataSource = getFilteredRows();
-			}
+			using (var wordChanger = new Dialogs.WordChanger(word))
+				if (wordChanger.ShowDialog() == DialogResult.OK)
+				{
+					dictionaryBindingSource.DataSource = getFilteredRows();
+				}
 		}
 
 		private void deleteThisWordToolStripMenuItem_Click(object sender, EventArgs e)
@@ -567,17 +579,17 @@ namespace QuadeTia.Vocab.UI.Views
 				MessageBox.Show(string.Format("The word '{0}' does not exist in the dictionary!", selectedWord));
 				return;
 			}
-			var dialogForEditWord = new Dialogs.DictionaryWordEditor(dictWord);
-			if (dialogForEditWord.ShowDialog() == DialogResult.OK)
-			{
-				// Only the grid cells are updated here. Saving to storage is up to the dialog.
-				SelectedWordMeaning = dialogForEditWord.EditedExplanation;
-				SelectedExampleSentence = dialogForEditWord.EditedExampleSentence;
-				SelectedPartsOfSpeech = dialogForEditWord.EditedPartsOfSpeech;
-				SelectedIsLearned = dialogForEditWord.EditedIsLearned;
-				SelectedIsIgnored = dialogForEditWord.EditedIsIgnored;
-				SelectedIsFavourite = dialogForEditWord.EditedIsFavourite;
-			}
+			using (var dialogForEditWord = new Dialogs.DictionaryWordEditor(dictWord))
+				if (dialogForEditWord.ShowDialog() == DialogResult.OK)
+				{
+					// Only the grid cells are updated here. Saving to storage is up to the dialog.
+					SelectedWordMeaning = dialogForEditWord.EditedExplanation;
+					SelectedExampleSentence = dialogForEditWord.EditedExampleSentence;
+					SelectedPartsOfSpeech = dialogForEditWord.EditedPartsOfSpeech;
+					SelectedIsLearned = dialogForEditWord.EditedIsLearned;
+					SelectedIsIgnored = dialogForEditWord.EditedIsIgnored;
+					SelectedIsFavourite = dialogForEditWord.EditedIsFavourite;
+				}
 		}
 
 		private void editWordEntryToolStripMenuItem_Click(object sender, EventArgs e)
