@@ -11,7 +11,7 @@ namespace QuadeTia.Vocab.Domain.Repositories
     public interface IWordDictionaryRepository : IDisposable
     {
         TaskResult AddNewDictionaryWord(DictionaryWord wordToAdd);
-        TaskResult UpdateDictionaryWord(DictionaryWord wordToAdd);
+        TaskResult UpdateDictionaryWord(DictionaryWord wordToUpdate);
         TaskResult DeleteDictionaryWord(string word);
         TaskResult ClearDictionaryWords();
         DictionaryWord GetDictionaryWord(string word);
