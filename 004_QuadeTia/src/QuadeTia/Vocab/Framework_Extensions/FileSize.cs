@@ -10,7 +10,7 @@ namespace QuadeTia.Vocab.Framework_Extensions
         public FileSize(long sizeInBytes)
         {
             this.Bytes = sizeInBytes;
-            this.KilloBytes = sizeInBytes / 1024.00;
+            this.KiloBytes = sizeInBytes / 1024.00;
             this.MegaBytes = sizeInBytes / 1048576.00;
         }
         #endregion
@@ -18,7 +18,7 @@ namespace QuadeTia.Vocab.Framework_Extensions
         #region Public properties
         public long Bytes { get; private set; }
         double MegaBytes { get; set; }
-        double KilloBytes { get; set; }
+        double KiloBytes { get; set; }
         #endregion
 
         #region object override
@@ -27,12 +27,11 @@ namespace QuadeTia.Vocab.Framework_Extensions
             // Exactly 1 MB (1048576 bytes) is not greater than 1, so it is shown as 1024 KB.
             if (this.MegaBytes > 1)
             {
-                double mb = this.MegaBytes;
-                return mb.ToString("#.##") + " MB";
+                return this.MegaBytes.ToString("#.##") + " MB";
             }
-            else if (this.KilloBytes > 1)
+            else if (this.KiloBytes > 1)
             {
-                return this.KilloBytes.ToString("#.##") + " KB";
+                return this.KiloBytes.ToString("#.##") + " KB";
             }
             else
             {
