@@ -76,10 +76,7 @@ namespace QuadeTia.Vocab.Framework_Extensions
 
             try
             {
-                string dateTimeString = nullableDateTime.ToString();
-                DateTime result = DateTime.Parse(dateTimeString);
-
-                return result;
+                return DateTime.Parse(nullableDateTime.ToString());
             }
             catch { return DateTime.MinValue; }
         }
