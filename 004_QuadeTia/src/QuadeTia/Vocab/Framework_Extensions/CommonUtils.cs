@@ -153,11 +153,11 @@ namespace QuadeTia.Vocab.Framework_Extensions
             if (!string.IsNullOrEmpty(partsOfSpeech))
             {
                 result.Append(" is ");
-                string article1 = "a";
+                string article = "a";
                 // Picks "an" when the word class starts with a vowel letter, so "adjective" gives
                 // "an adjective"; the default "a" stays if the match throws.
-                try { article1 = (Regex.IsMatch(partsOfSpeech, @"\A[aeiou]", RegexOptions.IgnoreCase)) ? "an" : "a"; } catch { }
-                result.AppendFormat(@"{0} <emphasis level=""strong"">{1}</emphasis>", article1, SecurityElement.Escape(partsOfSpeech));
+                try { article = (Regex.IsMatch(partsOfSpeech, @"\A[aeiou]", RegexOptions.IgnoreCase)) ? "an" : "a"; } catch { }
+                result.AppendFormat(@"{0} <emphasis level=""strong"">{1}</emphasis>", article, SecurityElement.Escape(partsOfSpeech));
             }
 
             // Seeded from the millisecond field only (0 to 999), so the choice of transition
