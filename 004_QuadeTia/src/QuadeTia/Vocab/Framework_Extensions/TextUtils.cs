@@ -16,16 +16,16 @@ namespace QuadeTia.Vocab.Framework_Extensions
             // "HTMLPage Is 2". Consecutive capitals stay together.
             var textToSplit = Regex.Replace(pascalWord, @"([A-Z]+|[0-9]+)", @" $1").TrimStart();
 
-            var result = textToSplit.Split(' ');
+            var tokens = textToSplit.Split(' ');
             var words = new List<string>();
-            for (int i = 0; i < result.Length; i++)
+            for (int i = 0; i < tokens.Length; i++)
             {
                 // Stop words are lowercased except in first position, so the sentence keeps its
                 // leading capital.
-                if (i > 0 && stopWords.Contains(result[i], StringComparer.OrdinalIgnoreCase))
-                    words.Add(result[i].ToLower());
+                if (i > 0 && stopWords.Contains(tokens[i], StringComparer.OrdinalIgnoreCase))
+                    words.Add(tokens[i].ToLower());
                 else
-                    words.Add(result[i]);
+                    words.Add(tokens[i]);
             }
             return string.Join(" ", words);
         }
