@@ -41,7 +41,7 @@ namespace QuadeTia.StringFilter
                 finally
                 {
                     if (xw != null)
-                        ((IDisposable)xw).Dispose();
+                        xw.Dispose();
                 }
                 ms.Close();
                 // GetBuffer returns the whole backing array, including any byte-order mark and
