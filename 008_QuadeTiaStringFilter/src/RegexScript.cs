@@ -46,14 +46,14 @@ namespace QuadeTia.StringFilter
                 ms.Close();
                 // GetBuffer returns the whole backing array, including any byte-order mark and
                 // unused zero bytes past the written length.
-                string aString = Encoding.UTF8.GetString(ms.GetBuffer());
+                string xml = Encoding.UTF8.GetString(ms.GetBuffer());
                 // Drops everything before the first '<' (char 60), which removes a leading
                 // byte-order mark.
-                aString = aString.Substring(aString.IndexOf(Convert.ToChar(60)));
+                xml = xml.Substring(xml.IndexOf(Convert.ToChar(60)));
                 // Cuts after the last '>' (char 62), which removes the trailing zero padding left
                 // in the buffer.
-                aString = aString.Substring(0, aString.LastIndexOf(Convert.ToChar(62)) + 1);
-                return aString;
+                xml = xml.Substring(0, xml.LastIndexOf(Convert.ToChar(62)) + 1);
+                return xml;
             }
         }
 
