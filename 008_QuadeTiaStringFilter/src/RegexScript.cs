@@ -47,12 +47,12 @@ namespace QuadeTia.StringFilter
                 // GetBuffer returns the whole backing array, including any byte-order mark and
                 // unused zero bytes past the written length.
                 string xml = Encoding.UTF8.GetString(ms.GetBuffer());
-                // Drops everything before the first '<' (char 60), which removes a leading
+                // Drops everything before the first '<', which removes a leading
                 // byte-order mark.
-                xml = xml.Substring(xml.IndexOf(Convert.ToChar(60)));
-                // Cuts after the last '>' (char 62), which removes the trailing zero padding left
+                xml = xml.Substring(xml.IndexOf('<'));
+                // Cuts after the last '>', which removes the trailing zero padding left
                 // in the buffer.
-                xml = xml.Substring(0, xml.LastIndexOf(Convert.ToChar(62)) + 1);
+                xml = xml.Substring(0, xml.LastIndexOf('>') + 1);
                 return xml;
             }
         }
