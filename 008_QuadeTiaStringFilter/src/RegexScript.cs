@@ -64,8 +64,7 @@ namespace QuadeTia.StringFilter
                 DataContractSerializer dcs = new DataContractSerializer(typeof(RegexScript));
                 using (Stream s = File.OpenRead(fileName))
                 {
-                    var aRegexScript = (RegexScript)dcs.ReadObject(s);
-                    return aRegexScript;
+                    return (RegexScript)dcs.ReadObject(s);
                 }
             }
             catch
