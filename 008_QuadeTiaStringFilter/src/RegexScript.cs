@@ -109,7 +109,7 @@ namespace QuadeTia.StringFilter
         {
             // Filters run in list order, each on the previous result. An empty list returns the
             // subject unchanged.
-            return this.Aggregate<RegexFilter, string>(subject, (current, aRegexFilter) => aRegexFilter.ApplyFilter(current));
+            return this.Aggregate(subject, (current, aRegexFilter) => aRegexFilter.ApplyFilter(current));
 
         }
     }
