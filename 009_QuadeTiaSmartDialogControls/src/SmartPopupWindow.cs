@@ -57,7 +57,7 @@ namespace QuadeTia.SmartDialogControls
             // an inline handler. Width and height are ints and need no encoding. The last argument
             // is an unquoted true or false that is true only when InitialHtml has non-blank
             // content.
-            string lJavaScriptFnctionCall = string.Format("spice_controls_SmartPopupWindow('{0}', '{1}', '{2}', '{3}', '{4}', '{5}' , '{6}', '{7}', '{8}', '{9}', '{10}', '{11}', {12});",
+            string lJavaScriptFunctionCall = string.Format("spice_controls_SmartPopupWindow('{0}', '{1}', '{2}', '{3}', '{4}', '{5}' , '{6}', '{7}', '{8}', '{9}', '{10}', '{11}', {12});",
                                                            HttpUtility.JavaScriptStringEncode(setting.InitialPageUrl),
                                                            setting.DialogWidth,
                                                            setting.DialogHeight,
@@ -88,7 +88,7 @@ namespace QuadeTia.SmartDialogControls
                 // This inline style is merged after the class, so a caller's CSS class cannot
                 // remove the pointer cursor or the alignment set here.
                 lImgButton.MergeAttribute("style", @"cursor:pointer;padding-bottom:4px;vertical-align:middle;");
-                lImgButton.MergeAttribute("onClick", lJavaScriptFnctionCall);
+                lImgButton.MergeAttribute("onClick", lJavaScriptFunctionCall);
                 // A height or width of -1 means the attribute is left out, so the browser uses the
                 // image's own size.
                 if (setting.ControlImage.Height != -1)
@@ -109,7 +109,7 @@ namespace QuadeTia.SmartDialogControls
                 // both.
                 TagBuilder lControl = new TagBuilder("span");
                 lControl.MergeAttribute("id", id); 
-                lControl.MergeAttribute("onClick", lJavaScriptFnctionCall);
+                lControl.MergeAttribute("onClick", lJavaScriptFunctionCall);
                 lControl.MergeAttribute("title", string.IsNullOrEmpty(setting.ControlTitle) ? setting.ControlText : setting.ControlTitle);
                 // The class is built locally, so the caller's setting object stays as given and
                 // rendering it again adds "quadetiaSmartDialogCtrlButtonByScript" only once.
@@ -162,7 +162,7 @@ namespace QuadeTia.SmartDialogControls
                 TagBuilder lControl = new TagBuilder("a");
                 // The call runs from a javascript: href, so the link needs no onclick and does not
                 // navigate.
-                lControl.MergeAttribute("href", "javascript:" + lJavaScriptFnctionCall.Replace("%", "%25"));
+                lControl.MergeAttribute("href", "javascript:" + lJavaScriptFunctionCall.Replace("%", "%25"));
                 lControl.MergeAttribute("id", id); 
                 lControl.MergeAttribute("title", string.IsNullOrEmpty(setting.ControlTitle) ? setting.ControlText : setting.ControlTitle);
                 if (!string.IsNullOrEmpty(setting.TextCSSStyle))
@@ -183,7 +183,7 @@ namespace QuadeTia.SmartDialogControls
                 TagBuilder lControl = new TagBuilder("input");
                 lControl.MergeAttribute("id", id); 
                 lControl.MergeAttribute("type", "button");
-                lControl.MergeAttribute("onclick", lJavaScriptFnctionCall);
+                lControl.MergeAttribute("onclick", lJavaScriptFunctionCall);
                 if (!string.IsNullOrEmpty(setting.TextCSSStyle))
                 {
                     lControl.MergeAttribute("style", setting.TextCSSStyle);
@@ -204,7 +204,7 @@ namespace QuadeTia.SmartDialogControls
                 // types when ControlImage is null.
                 TagBuilder lControl = new TagBuilder("a");
                 lControl.MergeAttribute("id", id); 
-                lControl.MergeAttribute("href", "javascript:" + lJavaScriptFnctionCall.Replace("%", "%25"));
+                lControl.MergeAttribute("href", "javascript:" + lJavaScriptFunctionCall.Replace("%", "%25"));
                 lControl.MergeAttribute("title", string.IsNullOrEmpty(setting.ControlTitle) ? setting.ControlText : setting.ControlTitle);
                 if (!string.IsNullOrEmpty(setting.ControlCSSClassName))
                 {

@@ -50,7 +50,7 @@ namespace QuadeTia.SmartDialogControls
         
             // Every argument is JavaScript-encoded because each one sits inside single quotes in
             // the inline call.
-            string lJavaScriptFnctionCall = string.Format("spice_controls_SmartRemoteTaskControl('{0}', '{1}', '{2}', '{3}');",
+            string lJavaScriptFunctionCall = string.Format("spice_controls_SmartRemoteTaskControl('{0}', '{1}', '{2}', '{3}');",
                                                           HttpUtility.JavaScriptStringEncode(setting.RemoteTaskUrl), HttpUtility.JavaScriptStringEncode(lFormPostData),
                                                           HttpUtility.JavaScriptStringEncode(controlId), HttpUtility.JavaScriptStringEncode(Images.Ok16.Url));
             // The progress image starts hidden and has the id "<controlId>_Progress", so the
@@ -72,7 +72,7 @@ namespace QuadeTia.SmartDialogControls
                 // This style is merged as well as any class, so the pointer cursor and the
                 // alignment always apply.
                 lCtrl.MergeAttribute("style", @"cursor:pointer;padding-bottom:4px;vertical-align:middle;");
-                lCtrl.MergeAttribute("onClick", lJavaScriptFnctionCall);
+                lCtrl.MergeAttribute("onClick", lJavaScriptFunctionCall);
                 if (setting.ControlImage.Height != -1)
                 {
                     lCtrl.MergeAttribute("height", setting.ControlImage.Height.ToString(CultureInfo.InvariantCulture));
@@ -87,7 +87,7 @@ namespace QuadeTia.SmartDialogControls
             {
                 TagBuilder lControl = new TagBuilder("span");
                 lControl.MergeAttribute("id", controlId);
-                lControl.MergeAttribute("onClick", lJavaScriptFnctionCall);
+                lControl.MergeAttribute("onClick", lJavaScriptFunctionCall);
                 lControl.MergeAttribute("title", string.IsNullOrEmpty(setting.ControlTitle) ? setting.ControlText : setting.ControlTitle);
                 // The class is built locally, so the caller's setting stays as given and can be
                 // rendered again.
@@ -134,7 +134,7 @@ namespace QuadeTia.SmartDialogControls
             else if (setting.InvokerControl == InvokerControlTypes.BigButton)
             {
                 TagBuilder lControl = new TagBuilder("a");
-                lControl.MergeAttribute("href", "javascript:" + lJavaScriptFnctionCall.Replace("%", "%25"));
+                lControl.MergeAttribute("href", "javascript:" + lJavaScriptFunctionCall.Replace("%", "%25"));
                 lControl.MergeAttribute("id", controlId);
                 lControl.MergeAttribute("title", string.IsNullOrEmpty(setting.ControlTitle) ? setting.ControlText : setting.ControlTitle);
                 if (!string.IsNullOrEmpty(setting.TextCSSStyle))
@@ -159,7 +159,7 @@ namespace QuadeTia.SmartDialogControls
                 TagBuilder lControl = new TagBuilder("input");
                 lControl.MergeAttribute("id", controlId);
                 lControl.MergeAttribute("type", "button");
-                lControl.MergeAttribute("onclick", lJavaScriptFnctionCall);
+                lControl.MergeAttribute("onclick", lJavaScriptFunctionCall);
                 if (!string.IsNullOrEmpty(setting.TextCSSStyle))
                 {
                     lControl.MergeAttribute("style", setting.TextCSSStyle);
@@ -179,7 +179,7 @@ namespace QuadeTia.SmartDialogControls
                 // types when ControlImage is null.
                 TagBuilder lControl = new TagBuilder("a");
                 lControl.MergeAttribute("id", controlId);
-                lControl.MergeAttribute("href", "javascript:" + lJavaScriptFnctionCall.Replace("%", "%25"));
+                lControl.MergeAttribute("href", "javascript:" + lJavaScriptFunctionCall.Replace("%", "%25"));
                 lControl.MergeAttribute("title", string.IsNullOrEmpty(setting.ControlTitle) ? setting.ControlText : setting.ControlTitle);
                 if (!string.IsNullOrEmpty(setting.ControlCSSClassName))
                 {
