@@ -113,7 +113,7 @@ namespace QuadeTia.SmartDialogControls
                 lControl.MergeAttribute("title", string.IsNullOrEmpty(setting.ControlTitle) ? setting.ControlText : setting.ControlTitle);
                 // The class is built locally, so the caller's setting object stays as given and
                 // rendering it again adds "quadetiaSmartDialogCtrlButtonByScript" only once.
-                string lClassName = string.IsNullOrWhiteSpace(setting.ControlCSSClassName) ? "quadetiaSmartDialogCtrlButtonByScript" : string.Format("{0} {1}", setting.ControlCSSClassName, "quadetiaSmartDialogCtrlButtonByScript");
+                string lClassName = string.IsNullOrWhiteSpace(setting.ControlCSSClassName) ? Constants.Control_pending_for_button_className : string.Format("{0} {1}", setting.ControlCSSClassName, Constants.Control_pending_for_button_className);
                 // After the previous line this is always non-empty, so the class is always set.
                 if (!string.IsNullOrEmpty(lClassName))
                 {
@@ -169,7 +169,7 @@ namespace QuadeTia.SmartDialogControls
                 {
                     lControl.MergeAttribute("style", setting.TextCSSStyle);
                 }
-                string lClassName = string.IsNullOrWhiteSpace(setting.ControlCSSClassName) ? "quadetiaSmartDialogCtrlButtonByScript" : string.Format("{0} {1}", setting.ControlCSSClassName, "quadetiaSmartDialogCtrlButtonByScript");
+                string lClassName = string.IsNullOrWhiteSpace(setting.ControlCSSClassName) ? Constants.Control_pending_for_button_className : string.Format("{0} {1}", setting.ControlCSSClassName, Constants.Control_pending_for_button_className);
                 if (!string.IsNullOrEmpty(lClassName))
                 {
                     lControl.MergeAttribute("class", lClassName);

@@ -91,8 +91,8 @@ namespace QuadeTia.SmartDialogControls
                 lControl.MergeAttribute("title", string.IsNullOrEmpty(setting.ControlTitle) ? setting.ControlText : setting.ControlTitle);
                 // The class is built locally, so the caller's setting stays as given and can be
                 // rendered again.
-                string lClassName = string.IsNullOrWhiteSpace(setting.ControlCSSClassName) ? "quadetiaSmartDialogCtrlButtonByScript" :
-                                                  string.Format("{0} {1}", setting.ControlCSSClassName, "quadetiaSmartDialogCtrlButtonByScript");
+                string lClassName = string.IsNullOrWhiteSpace(setting.ControlCSSClassName) ? Constants.Control_pending_for_button_className :
+                                                  string.Format("{0} {1}", setting.ControlCSSClassName, Constants.Control_pending_for_button_className);
                 if (!string.IsNullOrEmpty(lClassName))
                 {
                     lControl.MergeAttribute("class", lClassName);
@@ -142,8 +142,8 @@ namespace QuadeTia.SmartDialogControls
                     lControl.MergeAttribute("style", setting.TextCSSStyle);
                 }
                 // The class is built locally, as in the image-and-text branch.
-                string lClassName = string.IsNullOrWhiteSpace(setting.ControlCSSClassName) ? "quadetiaSmartDialogCtrlButtonByScript" :
-                                                    string.Format("{0} {1}", setting.ControlCSSClassName, "quadetiaSmartDialogCtrlButtonByScript");
+                string lClassName = string.IsNullOrWhiteSpace(setting.ControlCSSClassName) ? Constants.Control_pending_for_button_className :
+                                                    string.Format("{0} {1}", setting.ControlCSSClassName, Constants.Control_pending_for_button_className);
                 if (!string.IsNullOrEmpty(lClassName))
                 {
                     lControl.MergeAttribute("class", lClassName);
