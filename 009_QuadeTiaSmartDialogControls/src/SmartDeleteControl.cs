@@ -62,8 +62,8 @@ namespace QuadeTia.SmartDialogControls
             {
                 // For example, "/Item/Delete?x=1" with KeyName "id" and KeyValue "5" gives
                 // "/Item/Delete?x=1&id=5". Only the value is URL-encoded.
-                string separater = setting.DeleteActionUrl.Contains("?") ? "&" : "?";
-                deleteActionUrl = string.Format("{0}{1}{2}={3}", setting.DeleteActionUrl, separater, setting.KeyName, HttpUtility.UrlEncode(setting.KeyValue));
+                string separator = setting.DeleteActionUrl.Contains("?") ? "&" : "?";
+                deleteActionUrl = string.Format("{0}{1}{2}={3}", setting.DeleteActionUrl, separator, setting.KeyName, HttpUtility.UrlEncode(setting.KeyValue));
             }
 
             // ShowConfirmDialog is formatted through bool.ToString, so the script receives the
