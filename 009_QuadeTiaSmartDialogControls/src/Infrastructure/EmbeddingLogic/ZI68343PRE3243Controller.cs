@@ -43,8 +43,8 @@ namespace QuadeTia.SmartDialogControls.Infrastructure.EmbeddingLogic
             string css = reader.ReadToEnd();
             if (resource.EndsWith(ResourceMaping.jqueryUiCss, StringComparison.InvariantCultureIgnoreCase))
             {
-                string cssFileName = Path.GetDirectoryName(resource);
-                if (cssFileName != null)
+                string cssFolderPath = Path.GetDirectoryName(resource);
+                if (cssFolderPath != null)
                 {
                     // Group 2 captures the path inside url(...), with optional matching quotes.
                     // Paths containing ':' or ')' are not matched, so they stay as written.
@@ -62,8 +62,8 @@ namespace QuadeTia.SmartDialogControls.Infrastructure.EmbeddingLogic
                             {
                                 resource = ResourceMaping.JQueryUIThemeFolderRelativePath + origImgRef
                             });
-                        string wholeMatch = string.Format("url({0})", newImgRef);
-                        css = css.Replace(matches[i].Groups[0].Value, wholeMatch);
+                        string newUrlReference = string.Format("url({0})", newImgRef);
+                        css = css.Replace(matches[i].Groups[0].Value, newUrlReference);
                     }
                 }
 
