@@ -13,8 +13,7 @@ namespace QuadeTia.SmartDialogControls.Infrastructure
             // The current request must be handled by an MvcHandler; with any other handler this
             // cast throws.
             UrlHelper urlHelper = new UrlHelper(((MvcHandler)HttpContext.Current.Handler).RequestContext);
-            string url = urlHelper.Action(actionName, controllerName, routeValues);
-            return url;
+            return urlHelper.Action(actionName, controllerName, routeValues);
         }
 
         /// <summary>
