@@ -83,20 +83,16 @@ namespace QuadeTia.SmartDialogControls.Infrastructure.EmbeddingLogic
                                                                                                    resource = JQueryUIThemeFolderRelativePath + jqueryUiCss,
                                                                                                    type = "text/css"
                                                                                                });
-                StringBuilder sb2 = new StringBuilder();
                 TagBuilder script = new TagBuilder("script");
                 script.MergeAttribute("src", src);
                 script.MergeAttribute("type", "text/javascript");
-                sb2.Append(script.ToString(TagRenderMode.Normal));
+                sb.Append(script.ToString(TagRenderMode.Normal));
 
                 TagBuilder link = new TagBuilder("link");
                 link.MergeAttribute("href", href);
                 link.MergeAttribute("rel", "Stylesheet");
                 link.MergeAttribute("type", "text/css");
-                sb2.Append(link);
-
-
-                sb.Append(sb2);
+                sb.Append(link);
             }
 
             // The control script is always referenced, whatever the flags are.
