@@ -53,7 +53,7 @@ namespace QuadeTia.SmartDialogControls.Infrastructure
 
             return new JavaScriptResult
                        {
-                           Script = string.Format("{0}" + "window.location='{1}';", messageBox, HttpUtility.JavaScriptStringEncode(url))
+                           Script = string.Format("{0}window.location='{1}';", messageBox, HttpUtility.JavaScriptStringEncode(url))
                        };
         }
 
