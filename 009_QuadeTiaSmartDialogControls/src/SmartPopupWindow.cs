@@ -101,7 +101,7 @@ namespace QuadeTia.SmartDialogControls
                 }
                 // The dialog markup is appended after the invoker, so both must be rendered
                 // together for the click handler to find its dialog by id.
-                return MvcHtmlString.Create((lImgButton.ToString(TagRenderMode.SelfClosing) + lDialogHtml));
+                return MvcHtmlString.Create(lImgButton.ToString(TagRenderMode.SelfClosing) + lDialogHtml);
             }
             else if (setting.InvokerControl == InvokerControlTypes.ImageAndTextButton && setting.ControlImage != null)
             {
