@@ -18,8 +18,7 @@ namespace QuadeTia.Vocab.DAL
 
         public DBMManager(string dbFilePath)
         {
-            // Builds the same string as GetSQLConnectionString.
-            this.ConnectionString=string.Format("Data Source={0};Version=3;", dbFilePath);
+            this.ConnectionString=GetSQLConnectionString(dbFilePath);
         }
 
         /// <summary>
