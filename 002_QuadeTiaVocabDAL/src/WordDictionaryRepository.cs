@@ -254,8 +254,7 @@ namespace QuadeTia.Vocab.DAL
                 {
                     cnn.Open();
 
-                    var qry = string.Format(
-                        "select count(*) from dictionary;");
+                    const string qry = "select count(*) from dictionary;";
 
                     using (var cmd = new System.Data.SQLite.SQLiteCommand(qry, cnn))
                     {
@@ -494,7 +493,7 @@ namespace QuadeTia.Vocab.DAL
                 {
                     cnn.Open();
 
-                    var qry = string.Format("delete from dictionary;");
+                    const string qry = "delete from dictionary;";
 
                     using (var cmd = new System.Data.SQLite.SQLiteCommand(qry, cnn))
                     {
