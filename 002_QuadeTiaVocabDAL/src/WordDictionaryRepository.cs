@@ -87,10 +87,8 @@ namespace QuadeTia.Vocab.DAL
                         new System.Data.SQLite.SQLiteCommand(
                             selectQuery, cnn))
                     {
-                        var count = cmd.ExecuteScalar();
-
                         if (Framework_Extensions.SafeObjectReader
-                            .GetInt32(count) > 0)
+                            .GetInt32(cmd.ExecuteScalar()) > 0)
                             return new Domain.BOs.DTOs.TaskResult(false,
                             string.Format("The Word '{0}' already exists.", word));
                     }
@@ -228,9 +226,7 @@ namespace QuadeTia.Vocab.DAL
 
                     using (var cmd = new System.Data.SQLite.SQLiteCommand(qry, cnn))
                     {
-                        var cnt = cmd.ExecuteScalar();
-
-                        count = Framework_Extensions.SafeObjectReader.GetInt32(cnt);
+                        count = Framework_Extensions.SafeObjectReader.GetInt32(cmd.ExecuteScalar());
                     }
 
                     cnn.Close();
@@ -258,8 +254,7 @@ namespace QuadeTia.Vocab.DAL
 
                     using (var cmd = new System.Data.SQLite.SQLiteCommand(qry, cnn))
                     {
-                        var obj = cmd.ExecuteScalar();
-                        total_words = Framework_Extensions.SafeObjectReader.GetInt32(obj);
+                        total_words = Framework_Extensions.SafeObjectReader.GetInt32(cmd.ExecuteScalar());
                     }
 
                     cnn.Close();
@@ -425,9 +420,7 @@ namespace QuadeTia.Vocab.DAL
             if (!query.ShowUnlimitedWords)
                 sbQuery.AppendFormat(" LIMIT {0}", query.LimitingWords);
 
-            var queryToUse = sbQuery.ToString();
-
-            return searchDictionary(queryToUse);
+            return searchDictionary(sbQuery.ToString());
         }
 
         public System.Collections.Generic.List
