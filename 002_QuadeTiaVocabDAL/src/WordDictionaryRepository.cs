@@ -322,11 +322,11 @@ namespace QuadeTia.Vocab.DAL
                             {
                                 while (dr.Read())
                                 {
-                                    var sc = new Domain.BOs.Entities.Question(
+                                    var question = new Domain.BOs.Entities.Question(
                                         Framework_Extensions.SafeObjectReader.GetString(dr["Word"]),
                                         Framework_Extensions.SafeObjectReader.GetString(dr["Explanation"]),
                                         "Not Answered");
-                                    questions.Add(sc);
+                                    questions.Add(question);
                                 }
                             }
 
@@ -347,7 +347,7 @@ namespace QuadeTia.Vocab.DAL
 
         public string[] GetWrongChoicesForExam(int numberOfChoices, string correctAnswer)
         {
-            var wc = new System.Collections.Generic.List<string>();
+            var wrongChoices = new System.Collections.Generic.List<string>();
 
             try
             {
@@ -368,7 +368,7 @@ namespace QuadeTia.Vocab.DAL
                             {
                                 while (dr.Read())
                                 {
-                                    wc.Add(Framework_Extensions.SafeObjectReader.GetString(dr["Explanation"]));
+                                    wrongChoices.Add(Framework_Extensions.SafeObjectReader.GetString(dr["Explanation"]));
                                 }
                             }
 
@@ -384,7 +384,7 @@ namespace QuadeTia.Vocab.DAL
                 throw new System.Exception(exc.Message);
             }
 
-            return wc.ToArray();
+            return wrongChoices.ToArray();
         }
 
         public System.Collections.Generic.List
