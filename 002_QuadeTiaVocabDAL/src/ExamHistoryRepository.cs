@@ -60,13 +60,13 @@ namespace QuadeTia.Vocab.DAL
                                     affectedRows += cmd.ExecuteNonQuery();
                                 }
                                 #endregion
-                                #region Update HistoryRecord.LearedMetaCount
-                                //calculate Learned MetaWordCount
+                                #region Update HistoryRecord.LearnedWordCount
+                                //calculate LearnedWordCount
                                 cmd.CommandText = "SELECT Count(*) FROM dictionary WHERE IsLearned=1";
                                 // Counted inside the same transaction after the updates, so the
                                 // stored count includes the changes just made.
-                                int learnedMetaWordCount = cmd.ExecuteScalar().GetInt32();
-                                historyToAdd.LearnedWordCount = learnedMetaWordCount;
+                                int learnedWordCount = cmd.ExecuteScalar().GetInt32();
+                                historyToAdd.LearnedWordCount = learnedWordCount;
                                 #endregion
 
                                 var parameters = new Dictionary<string, string> 
@@ -76,7 +76,7 @@ namespace QuadeTia.Vocab.DAL
                                     { "NumberQuestioned", historyToAdd.NumberQuestioned.ToString(CultureInfo.InvariantCulture) },
                                     { "ResultHTML", historyToAdd.ResultHTML },
                                     { "Scored", historyToAdd.Scored.ToString(CultureInfo.InvariantCulture) },
-                                    { "LearnedWordCount", learnedMetaWordCount.ToString(CultureInfo.InvariantCulture) }
+                                    { "LearnedWordCount", learnedWordCount.ToString(CultureInfo.InvariantCulture) }
                                 };
                                 // Column and parameter lists are built from the same dictionary in
                                 // the same order, so names and placeholders always line up.
