@@ -117,7 +117,7 @@ namespace QuadeTia.Vocab.App_Services
             result += "</table></body></html>";
 
             int total_Correct = correctedWords.Count;
-            decimal temp = 0.0M;
+            decimal percentage = 0.0M;
             // An empty question array makes the division throw; the empty catch then leaves the
             // percentage at 0 and the score at whatever was computed before the failure.
             try
@@ -127,11 +127,11 @@ namespace QuadeTia.Vocab.App_Services
                     // With negative marking, 7 correct and 3 wrong at 0.25 each gives 7 - 0.75 =
                     // 6.25, which is 62.5% of 10 questions.
                     score = Convert.ToDecimal(total_Correct) - negativeMarks;
-                    temp = score * Convert.ToDecimal(100) / Convert.ToDecimal(questions.Length);
+                    percentage = score * Convert.ToDecimal(100) / Convert.ToDecimal(questions.Length);
                 }
                 else
                 {
-                    temp = Convert.ToDecimal(total_Correct) * Convert.ToDecimal(100) / Convert.ToDecimal(questions.Length);
+                    percentage = Convert.ToDecimal(total_Correct) * Convert.ToDecimal(100) / Convert.ToDecimal(questions.Length);
                 }
             }
             catch
@@ -148,7 +148,7 @@ namespace QuadeTia.Vocab.App_Services
                 // returned unchanged.
                 message = message + String.Format("<b>You scored {0} out of {1}</b>", score > 0.0M ? score.ToString("#.##") : "0", questions.Length);
             }
-            message = message + String.Format("<br><b>Obtained percentage : {0}%</b><p>", temp > 0.0M ? temp.ToString("#.##") : "0");
+            message = message + String.Format("<br><b>Obtained percentage : {0}%</b><p>", percentage > 0.0M ? percentage.ToString("#.##") : "0");
 
             result = result.Replace("%CORRECTNESS_INFO_STRING%", message);
             #endregion
@@ -158,7 +158,7 @@ namespace QuadeTia.Vocab.App_Services
                            ResultHTML = result,
                            CorrectedWords = correctedWords,
                            WrongAnsweredWords = wrongAnsweredWords,
-                           Score = temp
+                           Score = percentage
                        };
         }
     }
