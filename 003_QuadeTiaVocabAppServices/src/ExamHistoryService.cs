@@ -126,12 +126,12 @@ namespace QuadeTia.Vocab.App_Services
                 {
                     // With negative marking, 7 correct and 3 wrong at 0.25 each gives 7 - 0.75 =
                     // 6.25, which is 62.5% of 10 questions.
-                    score = Convert.ToDecimal(total_Correct) - negativeMarks;
-                    percentage = score * Convert.ToDecimal(100) / Convert.ToDecimal(questions.Length);
+                    score = total_Correct - negativeMarks;
+                    percentage = score * 100 / questions.Length;
                 }
                 else
                 {
-                    percentage = Convert.ToDecimal(total_Correct) * Convert.ToDecimal(100) / Convert.ToDecimal(questions.Length);
+                    percentage = total_Correct * 100M / questions.Length;
                 }
             }
             catch
