@@ -116,7 +116,7 @@ namespace QuadeTia.Vocab.App_Services
 
             result += "</table></body></html>";
 
-            int total_Correct = correctedWords.Count;
+            int totalCorrect = correctedWords.Count;
             decimal percentage = 0.0M;
             // An empty question array makes the division throw; the empty catch then leaves the
             // percentage at 0 and the score at whatever was computed before the failure.
@@ -126,12 +126,12 @@ namespace QuadeTia.Vocab.App_Services
                 {
                     // With negative marking, 7 correct and 3 wrong at 0.25 each gives 7 - 0.75 =
                     // 6.25, which is 62.5% of 10 questions.
-                    score = total_Correct - negativeMarks;
+                    score = totalCorrect - negativeMarks;
                     percentage = score * 100 / questions.Length;
                 }
                 else
                 {
-                    percentage = total_Correct * 100M / questions.Length;
+                    percentage = totalCorrect * 100M / questions.Length;
                 }
             }
             catch
@@ -140,7 +140,7 @@ namespace QuadeTia.Vocab.App_Services
 
             String message = "<h3>Hello {0}! You got {1} answer{2} correct out of {3} questions. </h3>";
             message = String.Format(message, Environment.UserName,
-                                    total_Correct, ((total_Correct > 1) ? "s" : ""), questions.Length);
+                                    totalCorrect, ((totalCorrect > 1) ? "s" : ""), questions.Length);
             if(applyNegativeMarkOnWrongAnswer)
             {
                 // The "#.##" format prints nothing for zero, so non-positive scores are written as
