@@ -105,7 +105,7 @@ namespace QuadeTia.Vocab.App_Services
 
             // Every text field is trimmed before storing. Only the word is checked, so the other
             // three arguments must not be null.
-            var newIndex = new DictionaryWord
+            var newWord = new DictionaryWord
             {
                 Word = word.Trim(),
                 Explanation = explanation.Trim(),
@@ -116,7 +116,7 @@ namespace QuadeTia.Vocab.App_Services
                 IsFavourite = favourite
             };
 
-            return _dictRepository.AddNewDictionaryWord(newIndex);
+            return _dictRepository.AddNewDictionaryWord(newWord);
         }
 
         public TaskResult UpdateWord(DictionaryWord wordToUpdate)
@@ -269,7 +269,7 @@ namespace QuadeTia.Vocab.App_Services
                         if (_excelWorker != null && _excelWorker.CancellationPending)
                             break;
 
-                        DictionaryWord newIndex;
+                        DictionaryWord newWord;
                         try
                         {
                             IRow singleRow = sheet.GetRow(i);
@@ -373,7 +373,7 @@ namespace QuadeTia.Vocab.App_Services
                             // Counts rows that were read successfully, whether or not the insert
                             // later succeeds.
                             excelTotalRows++;
-                            newIndex = new DictionaryWord
+                            newWord = new DictionaryWord
                             {
                                 Word = sKey.Trim(),
                                 Explanation = string.IsNullOrWhiteSpace(explanation) ? "No Meaning" : explanation.Trim(),
@@ -384,7 +384,7 @@ namespace QuadeTia.Vocab.App_Services
                                 IsLearned = learned
                             };
 
-                            var insertWord = _dictRepository.AddNewDictionaryWord(newIndex);
+                            var insertWord = _dictRepository.AddNewDictionaryWord(newWord);
                             if (insertWord.Success)
                             {
                                 rowsInserted++;
@@ -488,11 +488,11 @@ namespace QuadeTia.Vocab.App_Services
                 }
             }
 
-            var indices = _dictRepository.ListDictionaryWords(true);
+            var words = _dictRepository.ListDictionaryWords(true);
             // Data rows follow the header at row 0. A row that fails to fill stops the export with
             // a failure, and no file is written.
             int rowCount = 1;
-            for (int j = 0; j < indices.Count; j++)
+            for (int j = 0; j < words.Count; j++)
             {
                 //break the loop if cancellation is pending.
                 if (_excelWorker != null && _excelWorker.CancellationPending)
@@ -503,43 +503,43 @@ namespace QuadeTia.Vocab.App_Services
                     var newRow = (HSSFRow)sheet.CreateRow(rowCount++);
                     for (int columnIndex = 0; columnIndex < 7; columnIndex++)
                     {
-                        var index = indices[j];
+                        var word = words[j];
                         switch (columnIndex)
                         {
                             case 0:
-                                newRow.CreateCell(columnIndex).SetCellValue(index.Word);
+                                newRow.CreateCell(columnIndex).SetCellValue(word.Word);
                                 break;
 
                             case 1:
-                                newRow.CreateCell(columnIndex).SetCellValue(index.PartsOfSpeech);
+                                newRow.CreateCell(columnIndex).SetCellValue(word.PartsOfSpeech);
                                 break;
 
                             case 2:
-                                newRow.CreateCell(columnIndex).SetCellValue(index.Explanation);
+                                newRow.CreateCell(columnIndex).SetCellValue(word.Explanation);
                                 break;
 
                             case 3:
-                                newRow.CreateCell(columnIndex).SetCellValue(index.ExampleSentence);
+                                newRow.CreateCell(columnIndex).SetCellValue(word.ExampleSentence);
                                 break;
 
                             case 4:
                                 // The flags are written as "Yes" or "No" text, because import
                                 // reads these cells through StringCellValue.
-                                newRow.CreateCell(columnIndex).SetCellValue(index.IsLearned ? "Yes" : "No");
+                                newRow.CreateCell(columnIndex).SetCellValue(word.IsLearned ? "Yes" : "No");
                                 break;
 
                             case 5:
-                                newRow.CreateCell(columnIndex).SetCellValue(index.IsFavourite ? "Yes" : "No");
+                                newRow.CreateCell(columnIndex).SetCellValue(word.IsFavourite ? "Yes" : "No");
                                 break;
 
                             case 6:
-                                newRow.CreateCell(columnIndex).SetCellValue(index.IsIgnored ? "Yes" : "No");
+                                newRow.CreateCell(columnIndex).SetCellValue(word.IsIgnored ? "Yes" : "No");
                                 break;
                         }
                     }
                     // Using j + 1 makes the last row report 100 percent. An empty list never
                     // enters the loop, so there is no division by zero.
-                    int percentage = (int) (((j + 1)*100)/indices.Count)    ;
+                    int percentage = (int) (((j + 1)*100)/words.Count)    ;
                     if(_excelWorker != null)
                         _excelWorker.ReportProgress(percentage);
                 }
