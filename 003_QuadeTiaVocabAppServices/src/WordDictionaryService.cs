@@ -411,13 +411,13 @@ namespace QuadeTia.Vocab.App_Services
                 }
 
                 // totalRows - 1 excludes the header from the row count shown to the user.
-                var sb = string.Format("Total {0} rows successfully loaded from Excel out of {1} rows. Successfully inserted {2} rows into the database.", excelTotalRows, totalRows - 1, rowsInserted);
+                var message = string.Format("Total {0} rows successfully loaded from Excel out of {1} rows. Successfully inserted {2} rows into the database.", excelTotalRows, totalRows - 1, rowsInserted);
                 if (errors.Count > 0)
-                    sb += string.Format("{0}{0}{1}", Environment.NewLine, string.Join(Environment.NewLine, errors.ToArray()));
+                    message += string.Format("{0}{0}{1}", Environment.NewLine, string.Join(Environment.NewLine, errors.ToArray()));
 
                 // The job succeeds only when there were no errors. A cancelled import still
                 // reports success along with its partial counts.
-                e.Result = new ExcelImportExportCompletedEventArg(errors.Count == 0, sb, ExcelWorkTypes.ImportToDictionary, input.ExcelFilePath);
+                e.Result = new ExcelImportExportCompletedEventArg(errors.Count == 0, message, ExcelWorkTypes.ImportToDictionary, input.ExcelFilePath);
             }
             catch (Exception ex)
             {
