@@ -287,7 +287,7 @@ namespace QuadeTia.Vocab.App_Services
 
                             // Progress is based on row index. For example, row 50 of 200 rows
                             // reports 25 percent.
-                            int percentage = (int)((i * 100) / totalRows);
+                            int percentage = (i * 100) / totalRows;
 
                             DateTime endDate = DateTime.Now;
                             TimeSpan span = endDate - startDate;
@@ -298,7 +298,7 @@ namespace QuadeTia.Vocab.App_Services
                             // = 59100 ms, which shows as 59 seconds.
                             var estimatedEnd = timeTaken*(totalRows - i + 1); //measured in milliseconds;
                             string timeLeft;
-                            var timeLeftInSecond = (int) (estimatedEnd/1000);
+                            var timeLeftInSecond = estimatedEnd/1000;
                             // Under a minute shows seconds only. Otherwise minutes and seconds are
                             // shown, so 125 s becomes "2m : 5s".
                             if (timeLeftInSecond < 60)
@@ -539,7 +539,7 @@ namespace QuadeTia.Vocab.App_Services
                     }
                     // Using j + 1 makes the last row report 100 percent. An empty list never
                     // enters the loop, so there is no division by zero.
-                    int percentage = (int) (((j + 1)*100)/words.Count)    ;
+                    int percentage = ((j + 1)*100)/words.Count;
                     if(_excelWorker != null)
                         _excelWorker.ReportProgress(percentage);
                 }
