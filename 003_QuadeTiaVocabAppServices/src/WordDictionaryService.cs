@@ -218,8 +218,7 @@ namespace QuadeTia.Vocab.App_Services
 
                 if (hssfwb.NumberOfSheets == 0)
                 {
-                    var result = new ExcelImportExportCompletedEventArg(false, "There is no WorkSheet available in the excel file.", ExcelWorkTypes.ImportToDictionary, input.ExcelFilePath);
-                    e.Result = result;
+                    e.Result = new ExcelImportExportCompletedEventArg(false, "There is no WorkSheet available in the excel file.", ExcelWorkTypes.ImportToDictionary, input.ExcelFilePath);
                     return;
                 }
 
@@ -228,8 +227,7 @@ namespace QuadeTia.Vocab.App_Services
                 var totalRows = sheet.LastRowNum + 1;
                 if (totalRows == 1)
                 {
-                    var res = new ExcelImportExportCompletedEventArg(false, "There is no data row except the header row in the Excel file.", ExcelWorkTypes.ImportToDictionary, input.ExcelFilePath);
-                    e.Result = res;
+                    e.Result = new ExcelImportExportCompletedEventArg(false, "There is no data row except the header row in the Excel file.", ExcelWorkTypes.ImportToDictionary, input.ExcelFilePath);
                     return;
                 }
                 // The column count is taken from the first data row only, so later rows may have
@@ -238,9 +236,8 @@ namespace QuadeTia.Vocab.App_Services
                 var totalColumns = row.PhysicalNumberOfCells;
                 if (totalColumns < 7)
                 {
-                    var res = new ExcelImportExportCompletedEventArg(false, "The Excel sheet has less than 7 columns. Looks like the excel file is not in the expected format.",
+                    e.Result = new ExcelImportExportCompletedEventArg(false, "The Excel sheet has less than 7 columns. Looks like the excel file is not in the expected format.",
                                                                       ExcelWorkTypes.ImportToDictionary, input.ExcelFilePath);
-                    e.Result = res;
                     return;
                 }
                 // Import replaces the whole list: all existing words are removed once the file has
@@ -248,9 +245,8 @@ namespace QuadeTia.Vocab.App_Services
                 var deleteOldData = _dictRepository.ClearDictionaryWords();
                 if(!deleteOldData.Success)
                 {
-                    var failureResult = new ExcelImportExportCompletedEventArg(false, "Error deleting all old dictionary entries. " + deleteOldData.Message,
+                    e.Result = new ExcelImportExportCompletedEventArg(false, "Error deleting all old dictionary entries. " + deleteOldData.Message,
                                                                                ExcelWorkTypes.ImportToDictionary, input.ExcelFilePath);
-                    e.Result = failureResult;
                     return;
                 }
                 var excelTotalRows = 0;
@@ -581,8 +577,7 @@ namespace QuadeTia.Vocab.App_Services
             }
             catch (Exception ex)
             {
-                var result = new ExcelImportExportCompletedEventArg(false, ex.Message, ExcelWorkTypes.ExportFromDictionary, input.ExcelFilePath);
-                e.Result = result;
+                e.Result = new ExcelImportExportCompletedEventArg(false, ex.Message, ExcelWorkTypes.ExportFromDictionary, input.ExcelFilePath);
             }
         }
     }
