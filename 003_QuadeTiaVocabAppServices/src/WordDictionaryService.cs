@@ -277,8 +277,7 @@ namespace QuadeTia.Vocab.App_Services
                             if (key == null) //this row is empty
                                 continue;
 
-                            var sKey = key.ToString();
-                            if(string.IsNullOrWhiteSpace(sKey))
+                            if(string.IsNullOrWhiteSpace(key))
                                 continue;
 
                             // Progress is based on row index. For example, row 50 of 200 rows
@@ -311,7 +310,7 @@ namespace QuadeTia.Vocab.App_Services
                             // Duplicates are matched case-insensitively, and the first successful
                             // row wins. A word whose insert failed is not recorded, so a later row
                             // with the same word is tried again.
-                            if (importedWords.Contains(sKey.ToLower()))
+                            if (importedWords.Contains(key.ToLower()))
                             {
                                 // Skipped duplicates still report progress, so the bar keeps
                                 // moving across runs of repeated words.
@@ -371,7 +370,7 @@ namespace QuadeTia.Vocab.App_Services
                             excelTotalRows++;
                             newWord = new DictionaryWord
                             {
-                                Word = sKey.Trim(),
+                                Word = key.Trim(),
                                 Explanation = string.IsNullOrWhiteSpace(explanation) ? "No Meaning" : explanation.Trim(),
                                 ExampleSentence = exampleSentence.Trim(),
                                 PartsOfSpeech = partsOfSpeechAsString.Trim(),
@@ -384,7 +383,7 @@ namespace QuadeTia.Vocab.App_Services
                             if (insertWord.Success)
                             {
                                 rowsInserted++;
-                                importedWords.Add(sKey.ToLower());
+                                importedWords.Add(key.ToLower());
                             }
                             else
                                 errors.Add(string.Format("Error adding the word '{0}', {1}", key, insertWord.Message));
