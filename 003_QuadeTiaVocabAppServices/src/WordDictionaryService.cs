@@ -438,8 +438,7 @@ namespace QuadeTia.Vocab.App_Services
 
             HSSFFont headerFont = (HSSFFont)workbook.CreateFont();
             headerFont.Color = HSSFColor.Black.Index;
-            // 700 is the bold font weight.
-            headerFont.Boldweight = 700;
+            headerFont.Boldweight = (short)FontBoldWeight.Bold;
 
             HSSFCellStyle headerStyle = (HSSFCellStyle)workbook.CreateCellStyle();
             headerStyle.SetFont(headerFont);
