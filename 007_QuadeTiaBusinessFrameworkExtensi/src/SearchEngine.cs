@@ -26,7 +26,7 @@ namespace QuadeTia.Business.FrameworkExtensions {
       } else {
         if (isSearchSentenceMessageHtml) searchSentence = convertHtmlToRawText(searchSentence);
         searchKeyWords = getWordsFromRawTextSentence(searchSentence).Distinct();
-        if (isSearchSentenceMessage) searchKeyWords = searchKeyWords.Where(daltafen => !noiseWords.Contains(daltafen));
+        if (isSearchSentenceMessage) searchKeyWords = searchKeyWords.Where(word => !noiseWords.Contains(word));
       }
     }
 
@@ -121,8 +121,8 @@ namespace QuadeTia.Business.FrameworkExtensions {
     public static string[] GetKeywordsFromSentence(string sentence, bool isSearchSentenceHtml, bool sort) {
       if  (string.IsNullOrWhiteSpace(sentence)) return new string[] {};
       if (isSearchSentenceHtml) sentence = convertHtmlToRawText(sentence);
-      IEnumerable<string> words = getWordsFromRawTextSentence(sentence).Where(daltafen => !noiseWords.Contains(daltafen)).Distinct();
-      if (sort) words = words.OrderBy(daltafen => daltafen);
+      IEnumerable<string> words = getWordsFromRawTextSentence(sentence).Where(word => !noiseWords.Contains(word)).Distinct();
+      if (sort) words = words.OrderBy(word => word);
       return words.ToArray();
     }
 
@@ -135,7 +135,7 @@ namespace QuadeTia.Business.FrameworkExtensions {
     private static IEnumerable<string> getWordsFromRawTextSentence(string rawTextSentence) {
       var plainWordSentence = convertRawTextToPlainWordSentence(rawTextSentence);
       var ptWords = plainWordSentence.Split(' ');
-      var words = ptWords.Where(daltafen => !string.IsNullOrWhiteSpace(daltafen) && Regex.IsMatch(daltafen, @"\A.*\w+.*\Z", RegexOptions.IgnoreCase | RegexOptions.Multiline | RegexOptions.Singleline)).Select(daltafen => (daltafen.EndsWith(".") ? daltafen.Remove(daltafen.Length-1) : daltafen).ToLower());
+      var words = ptWords.Where(word => !string.IsNullOrWhiteSpace(word) && Regex.IsMatch(word, @"\A.*\w+.*\Z", RegexOptions.IgnoreCase | RegexOptions.Multiline | RegexOptions.Singleline)).Select(word => (word.EndsWith(".") ? word.Remove(word.Length-1) : word).ToLower());
       return words;
     }
 
