@@ -87,8 +87,7 @@ namespace QuadeTia.Business.FrameworkExtensions {
       if (isMessageBodyHtml) messageBody = convertHtmlToRawText(messageBody);
       var messageKeyWords = getWordsFromRawTextSentence(messageBody);
       var matchedCount = searchKeyWords.Intersect(messageKeyWords).Count();
-      var percentMatch = matchedCount * 100.0f / searchKeyWordCount;
-      return percentMatch;
+      return matchedCount * 100.0f / searchKeyWordCount;
     }
 
     /// <summary>
@@ -135,8 +134,7 @@ namespace QuadeTia.Business.FrameworkExtensions {
     private static IEnumerable<string> getWordsFromRawTextSentence(string rawTextSentence) {
       var plainWordSentence = convertRawTextToPlainWordSentence(rawTextSentence);
       var ptWords = plainWordSentence.Split(' ');
-      var words = ptWords.Where(word => !string.IsNullOrWhiteSpace(word) && Regex.IsMatch(word, @"\A.*\w+.*\Z", RegexOptions.IgnoreCase | RegexOptions.Multiline | RegexOptions.Singleline)).Select(word => (word.EndsWith(".") ? word.Remove(word.Length-1) : word).ToLower());
-      return words;
+      return ptWords.Where(word => !string.IsNullOrWhiteSpace(word) && Regex.IsMatch(word, @"\A.*\w+.*\Z", RegexOptions.IgnoreCase | RegexOptions.Multiline | RegexOptions.Singleline)).Select(word => (word.EndsWith(".") ? word.Remove(word.Length-1) : word).ToLower());
     }
 
     /// <summary>
