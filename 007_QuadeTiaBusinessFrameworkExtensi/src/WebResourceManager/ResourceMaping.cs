@@ -33,7 +33,7 @@ namespace QuadeTia.Business.FrameworkExtensions.WebResourceManager
 
                         var fileMatches = fileExp.Matches(content);
                         string value;
-                        string delmiter1;
+                        string delimiter;
                         string newUrl;
                         if (fileMatches.Count > 0)
                         {
@@ -43,12 +43,12 @@ namespace QuadeTia.Business.FrameworkExtensions.WebResourceManager
                                 value = match.Groups[2].Value;
 
                                 // Get the delimiter whether ' or ""
-                                delmiter1 = match.Groups[1].Value;
+                                delimiter = match.Groups[1].Value;
 
                                 // Set The url with new controller and module
 
                                 newUrl =
-                                    string.Format("url({0}{1}{0})", delmiter1, string.Format("/{2}/Resources?resource={0}/{1}", path, value, ResourceMaping.ResourceProvidingController));
+                                    string.Format("url({0}{1}{0})", delimiter, string.Format("/{2}/Resources?resource={0}/{1}", path, value, ResourceMaping.ResourceProvidingController));
 
                                 // Replace the content;
                                 content = content.Replace(match.Groups[0].Value, newUrl);
