@@ -95,7 +95,7 @@ namespace QuadeTia.Business.FrameworkExtensions
                 ModelClientValidationRule[] validationRules = theValidator.GetClientValidationRules().ToArray();
                 if (validationRules.Length > 0)
                 {
-                    IDictionary<string, object> hashOfValParams = (IDictionary<string, object>)validationRules[0].ValidationParameters;
+                    IDictionary<string, object> hashOfValParams = validationRules[0].ValidationParameters;
                     object maxValue;
                     if (hashOfValParams.TryGetValue("max", out maxValue))
                     {
