@@ -147,8 +147,7 @@ namespace QuadeTia.Business.FrameworkExtensions
             Array.Sort(numbers);
             // Gaps are not reused. {3, 1, 7} gives 8, and an empty sequence gives 1.
             int lastNumber = numbers.Length > 0 ? numbers[numbers.Length - 1] : 0;
-            var nextSerialNumber = lastNumber + 1;
-            return nextSerialNumber;
+            return lastNumber + 1;
         }
         #endregion
 
