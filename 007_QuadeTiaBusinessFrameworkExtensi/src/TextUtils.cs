@@ -23,10 +23,10 @@ namespace QuadeTia.Business.FrameworkExtensions
 
             var wordsToNotCapitalize = new[] { "am", "is", "are", "were", "of", "the" };
 
-            var sb = Regex.Replace(pascalWord, "([A-Z]+|[0-9]+)", " $1");
-            sb = sb.TrimStart();
+            var sentence = Regex.Replace(pascalWord, "([A-Z]+|[0-9]+)", " $1");
+            sentence = sentence.TrimStart();
 
-            var parts = sb.Split(' ');
+            var parts = sentence.Split(' ');
             var allParts = new List<string>();
             for (var i = 0; i < parts.Length; i++)
             {
