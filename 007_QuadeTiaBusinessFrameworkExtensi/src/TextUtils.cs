@@ -137,8 +137,7 @@ namespace QuadeTia.Business.FrameworkExtensions
         public static string GetTitleFromFileName(string fileNameOrPath)
         {
             var fileName = System.IO.Path.GetFileNameWithoutExtension(fileNameOrPath);
-            var title = GetRpresentableSentence(fileName);
-            return title;
+            return GetRpresentableSentence(fileName);
         }
 
         public static string  GetRpresentableSentence(string rawText)
@@ -153,8 +152,7 @@ namespace QuadeTia.Business.FrameworkExtensions
             catch 
             {
             }
-            var titleText = new string(charsToTitleCase(cleanedText).ToArray());
-            return titleText;
+            return new string(charsToTitleCase(cleanedText).ToArray());
 
         }
 
