@@ -53,8 +53,7 @@ namespace QuadeTia.Business.FrameworkExtensions.InputFilters
             if (string.IsNullOrWhiteSpace(versionNumber)) 
                 return false;
             Version version;
-            bool isValid = Version.TryParse(versionNumber.Trim(), out version);
-            return isValid;
+            return Version.TryParse(versionNumber.Trim(), out version);
         }
     }
 }
