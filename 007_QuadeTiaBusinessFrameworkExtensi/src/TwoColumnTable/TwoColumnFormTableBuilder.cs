@@ -210,8 +210,7 @@ namespace QuadeTia.Business.FrameworkExtensions.TwoColumnTable
                 }
             }
             mainTagBuilder.InnerHtml = rowBuilder.ToString();
-            string htmlMainTag = mainTagBuilder.ToString();
-            return htmlMainTag;
+            return mainTagBuilder.ToString();
         }
 
         /// <summary>
