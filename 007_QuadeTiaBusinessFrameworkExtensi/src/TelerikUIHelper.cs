@@ -115,8 +115,7 @@ namespace QuadeTia.Business.FrameworkExtensions
 
             var items = gridModel.Data;
 
-            var eFResult = new ExcelFileResult<T>((IEnumerable<T>)items, tableName, true, excludingColumns);
-            return eFResult;
+            return new ExcelFileResult<T>((IEnumerable<T>)items, tableName, true, excludingColumns);
         }
 
         /// <summary>
@@ -136,9 +135,7 @@ namespace QuadeTia.Business.FrameworkExtensions
         {
             const string format = @"<# if ({0})  {{ #> <input type=""checkbox"" disabled=""disabled"" checked=""checked"" /> <# }} else {{ #> <input type=""checkbox"" disabled=""disabled"" /> <# }} #>";
 
-            var toReturn = String.Format(format, fieldName);
-            
-            return toReturn;
+            return String.Format(format, fieldName);
         }
 
         public static MvcHtmlString UpdateLinkHrefWithGridState(IEnumerable<string> hyperlinkIds, string gridId = null)
@@ -163,9 +160,7 @@ namespace QuadeTia.Business.FrameworkExtensions
         public static string GridInitialLoadingHtml()
         {
             var loader = WebResourceManager.Images.Loading;
-            var loaderImage = loader.ToMvcHtmlString("Loading....... (please wait)", null, null).ToHtmlString();
-
-            return loaderImage;
+            return loader.ToMvcHtmlString("Loading....... (please wait)", null, null).ToHtmlString();
             
         }
     }
