@@ -172,12 +172,12 @@ namespace QuadeTia.Business.FrameworkExtensions.TwoColumnTable
                     var rightColumn = new TagBuilder("td") { InnerHtml = aRow.RightColumnHtml };
                     rightColumn.MergeAttribute("colspan", "2");
 
-                    string leftColumnStyle = String.Empty;
+                    string rightColumnStyle = String.Empty;
                     if (!String.IsNullOrEmpty(_cellPadding))
-                        leftColumnStyle += String.Format("padding:{0};", _cellPadding);
-                    leftColumnStyle += "vertical-align:top;";
-                    leftColumnStyle += String.Format("width:{0}%;", RightColumnPercentage);
-                    rightColumn.MergeAttribute("style", leftColumnStyle);
+                        rightColumnStyle += String.Format("padding:{0};", _cellPadding);
+                    rightColumnStyle += "vertical-align:top;";
+                    rightColumnStyle += String.Format("width:{0}%;", RightColumnPercentage);
+                    rightColumn.MergeAttribute("style", rightColumnStyle);
                     tableRow.InnerHtml = rightColumn.ToString();
                     rowBuilder.Append(tableRow);
                 }
