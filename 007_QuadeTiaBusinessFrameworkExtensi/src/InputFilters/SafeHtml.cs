@@ -215,8 +215,7 @@ namespace QuadeTia.Business.FrameworkExtensions.InputFilters {
           }
         }
         foreach (var delAttribute in delAttributes) {
-          atr = delAttribute;
-          node.Attributes.Remove(atr);
+          node.Attributes.Remove(delAttribute);
         }
         foreach (var childNode in node.ChildNodes)  processNode(childNode);
       }
