@@ -19,7 +19,7 @@ namespace QuadeTia.Business.FrameworkExtensions
         public static double StandardDeviation(this int[] values)
         {
             var mean = values.Average(value => value);
-            var squares = Array.ConvertAll(values, val => Math.Pow((double)val - mean, 2));
+            var squares = Array.ConvertAll(values, val => Math.Pow(val - mean, 2));
             //do not subtract 1 from the array length as this is a poulation and not a sample
             return Math.Sqrt(squares.Average());
 
