@@ -8,8 +8,6 @@ namespace QuadeTia.Business.FrameworkExtensions.TwoColumnTable {
             string cellSpacing = "2px", string cellPadding = "2px", bool borderCollapse = false,
             bool alignLeftColumnToRight = true, string className = null, string style = null) {
             var colBldr = new TwoColumnFormTableBuilder(renderType, width, cellSpacing, cellPadding, borderCollapse, alignLeftColumnToRight,className,style);
-            var str = new HtmlStr();
-            str.StrBldr.Append("<table><tbody>");
             return new TableRow<TM>(colBldr, helper);
         }
     }
