@@ -119,7 +119,7 @@ namespace QuadeTia.Business.FrameworkExtensions
         }
         #endregion
 
-        #region "Deleteion"
+        #region "Deletion"
         public static TaskResult DirectoryDelete(string directoryPath, bool async = false)
         {
             try
