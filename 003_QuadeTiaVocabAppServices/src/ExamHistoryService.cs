@@ -6,6 +6,7 @@ using QuadeTia.Vocab.Domain.BOs.DTOs;
 using QuadeTia.Vocab.Domain.BOs.Entities;
 using QuadeTia.Vocab.Domain.Repositories;
 using QuadeTia.Vocab.Domain.Services;
+using QuadeTia.Vocab.SharedResources;
 using QuadeTia.Vocab.SharedResources.Properties;
 
 namespace QuadeTia.Vocab.App_Services
@@ -92,7 +93,7 @@ namespace QuadeTia.Vocab.App_Services
                 {
                     // An unanswered question counts as wrong but is never penalised; only an
                     // actual wrong answer adds the negative mark.
-                    if (applyNegativeMarkOnWrongAnswer && q.CandidatesAnswer != "Not Answered")
+                    if (applyNegativeMarkOnWrongAnswer && q.CandidatesAnswer != TestResources.text_NotAnswered)
                     {
                         negativeMarks = negativeMarks + negativeMarkForWrongAnswer;
                     }
@@ -101,14 +102,14 @@ namespace QuadeTia.Vocab.App_Services
                     // supply the closing quote: unanswered gets just the quote, a wrong answer
                     // also gets a strikethrough.
                     result += String.Format("<td><font size=\"-1\"><div style=\"font-family:verdana;color: #ff0000; {0}>{1}</div></font></td>",
-                                        (q.CandidatesAnswer == "Not Answered") ? "\"" : " text-decoration: line-through\"", q.CandidatesAnswer);
+                                        (q.CandidatesAnswer == TestResources.text_NotAnswered) ? "\"" : " text-decoration: line-through\"", q.CandidatesAnswer);
                     wrongAnsweredWords.Add(q.Word);
                 }
 
                 // The two embedded images keep the report self-contained, so it displays without
                 // any external image files.
                 result += String.Format("<td><font face=\"verdana\" size=\"-1\"><img border=\"0\" src=\"{0}\"></font></td>",
-                                        (correct) ? "data:image/gif;base64,R0lGODlhEAAQAMQAAGaZAKLPZMvpqWaxAHW0Ge344a/VeWbfAI3EQWanAGbMANzvxb3dkWurCWiiBHy2JGbFAKLUZGblAGarAHCrEO7342a9AHy9JGbUAP///wAAAAAAAAAAAAAAAAAAAAAAACH5BAUUABkALAAAAAAQABAAAAVYYCaOZGmeY4CaAbOSwfOOEbDMWS2T0VXwAMdtJHAkGgJRxIggFRoWicURiSSmFdIDAJgcFFxMonkiDCRoiCN7qjggh4NDtTIAMGocYQKgvyoAFDgiBi4mIQA7" : "data:image/gif;base64,R0lGODlhEAAQAKIAAP+ZM/9mAP8AAMwzM8wAAJlmZpkAAAAA/yH5BAUUAAcALAAAAAAQABAAAAMzeLrc/q2QAg9ZBAjjCGeEsIFfN1rlExpehZ3uCqvnDM72MQRXIzQDTWrxWwxykKHPBUkAADs%3D");
+                                        (correct) ? ResourceHelper.SymbolCorrectImagePath : ResourceHelper.SymbolWrongImagePath);
                 result += String.Format("<td><font face=\"verdana\" size=\"-1\">{0}</font></td>",
                                         (correct) ? "&nbsp;" : String.Format("<span style=\"color: #008000\">{0}</span>", q.CorrectAnswer));
                 result += "</tr>";
