@@ -32,7 +32,7 @@ namespace QuadeTia.Vocab.UI.MDIFramework
 															 false);
 				commonChild2ParentCallBack(this, commonEventHandler); } catch  { }
 		}
-		protected void SetProgerssValue(int progressValue)
+		protected void SetProgressValue(int progressValue)
 		{
 			Child2ParentEventArgs commonEventHandler = new Child2ParentEventArgs(
 															(WindowNames)System.Enum.Parse(typeof(WindowNames), this.Name),

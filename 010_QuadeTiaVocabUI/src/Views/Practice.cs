@@ -378,7 +378,7 @@ namespace QuadeTia.Vocab.UI.Views
             }
             //clear the questions
             questions = null; //clear for next test
-            SetProgerssValue(0);
+            SetProgressValue(0);
             statusMessageInParent(DateTime.Now + " : Examination Completed!");
             //show the result
             ExamResult result_dlg = new ExamResult();

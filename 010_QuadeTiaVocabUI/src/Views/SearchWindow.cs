@@ -161,7 +161,7 @@ namespace QuadeTia.Vocab.UI.Views
 		{
 			lblDictionaryCom.Text = webBrowser1.DocumentTitle;
 			txtWebBrowserAddress.Text = webBrowser1.Url.ToString();
-			SetProgerssValue(0);
+			SetProgressValue(0);
 		}
 
 		private void txtSearchDictionaryCom_KeyDown(object sender, KeyEventArgs e)
@@ -183,7 +183,7 @@ namespace QuadeTia.Vocab.UI.Views
 				// 25. When MaximumProgress is zero the division throws, and the empty catch leaves
 				// the progress bar as it was.
 				var progress = (int)(e.CurrentProgress * 100 / e.MaximumProgress);
-				SetProgerssValue(progress);
+				SetProgressValue(progress);
 			}
 			catch
 			{
