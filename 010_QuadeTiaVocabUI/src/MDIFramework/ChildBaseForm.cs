@@ -23,37 +23,37 @@ namespace QuadeTia.Vocab.UI.MDIFramework
 			// Any failure here, including no subscriber or an unparsable Name, is swallowed so
 			// that loading and closing never fail because of it.
 			try {
-				Child2ParentEventArgs commonEventHandler = new Child2ParentEventArgs(
+				Child2ParentEventArgs eventArgs = new Child2ParentEventArgs(
 															 (WindowNames)System.Enum.Parse(typeof(WindowNames), this.Name),
 															 WindowNames.MainForm,
 															 InterFormCommands.CHILD_LOAD_STATE_NOTIFICATION,
 															 "bool",
 															 loadState.ToString(),
 															 false);
-				commonChild2ParentCallBack(this, commonEventHandler); } catch  { }
+				commonChild2ParentCallBack(this, eventArgs); } catch  { }
 		}
 		protected void SetProgressValue(int progressValue)
 		{
-			Child2ParentEventArgs commonEventHandler = new Child2ParentEventArgs(
+			Child2ParentEventArgs eventArgs = new Child2ParentEventArgs(
 															(WindowNames)System.Enum.Parse(typeof(WindowNames), this.Name),
 															WindowNames.MainForm,
 															InterFormCommands.SET_PROGRESS,
 															"string",
 															progressValue,
 															false);
-			commonChild2ParentCallBack(this, commonEventHandler);
+			commonChild2ParentCallBack(this, eventArgs);
 		}
 
 		protected void statusMessageInParent(string message4Status)
         {
-            Child2ParentEventArgs commonEventHandler = new Child2ParentEventArgs(
+            Child2ParentEventArgs eventArgs = new Child2ParentEventArgs(
                                                                 (WindowNames)System.Enum.Parse(typeof(WindowNames), this.Name),
                                                                 WindowNames.MainForm,
                                                                 InterFormCommands.SET_STATUS_MSG,
                                                                 "string",
                                                                 message4Status,
                                                                 false);
-            commonChild2ParentCallBack(this, commonEventHandler);
+            commonChild2ParentCallBack(this, eventArgs);
         }
 
         /// <summary>
@@ -61,14 +61,14 @@ namespace QuadeTia.Vocab.UI.MDIFramework
         /// </summary>
         protected void activateSibling(WindowNames siblingName, bool unloadMe)
         {
-            Child2ParentEventArgs commonEventHandler = new Child2ParentEventArgs(
+            Child2ParentEventArgs eventArgs = new Child2ParentEventArgs(
                                                                 (WindowNames)System.Enum.Parse(typeof(WindowNames), this.Name),
                                                                 siblingName,
                                                                 InterFormCommands.ACTIVATE_SIBLING,
                                                                 "",
                                                                 siblingName.ToString(),
                                                                 false);
-            commonChild2ParentCallBack(this, commonEventHandler);
+            commonChild2ParentCallBack(this, eventArgs);
             // Closing only after the request is sent means the false load state from FormClosed
             // arrives after the switch request.
             if (unloadMe)
@@ -98,26 +98,26 @@ namespace QuadeTia.Vocab.UI.MDIFramework
         /// </summary>
         protected void ImportDictionaryFromExcel()
         {
-            Child2ParentEventArgs commonEventHandler = new Child2ParentEventArgs(
+            Child2ParentEventArgs eventArgs = new Child2ParentEventArgs(
                                                                 (WindowNames)System.Enum.Parse(typeof(WindowNames), this.Name),
                                                                 WindowNames.MainForm,
                                                                 InterFormCommands.ImportFromExcel,
                                                                 null,
                                                                 null,
                                                               false);
-            commonChild2ParentCallBack(this, commonEventHandler);
+            commonChild2ParentCallBack(this, eventArgs);
         }
 
         protected void ExportDictionaryToExcel()
         {
-            Child2ParentEventArgs commonEventHandler = new Child2ParentEventArgs(
+            Child2ParentEventArgs eventArgs = new Child2ParentEventArgs(
                                                                 (WindowNames)System.Enum.Parse(typeof(WindowNames), this.Name),
                                                                 WindowNames.MainForm,
                                                                 InterFormCommands.ExportToExcel,
                                                                 null,
                                                                 null,
                                                               false);
-            commonChild2ParentCallBack(this, commonEventHandler);
+            commonChild2ParentCallBack(this, eventArgs);
         }
     }
 }
