@@ -529,9 +529,9 @@ namespace QuadeTia.Vocab.UI.Views
             elapsedQuestionSeconds = 0;
             updateSecondDigits(0);
             //update textboxes
-            int indexMoveNext = questionBindingSource.Position + 1;
+            int currentQuestionNumber = questionBindingSource.Position + 1;
             // Shown as 1-based: Position 0 displays as "1".
-            txtBindingSourceCurrentNumber.Text = indexMoveNext.ToString(CultureInfo.InvariantCulture);
+            txtBindingSourceCurrentNumber.Text = currentQuestionNumber.ToString(CultureInfo.InvariantCulture);
             lblTotalQuestion.Text = String.Format("of {0}", questions.Length);
             //load new question
             updateAnswerChoiceRadios();
