@@ -64,7 +64,7 @@ namespace QuadeTia.Vocab.UI.Views
 			}
 			set
 			{
-				setSelectedWordInGridView("partsOfSpeechDataGridViewTextBoxColumn", value);
+				setGridViewSelectedValue("partsOfSpeechDataGridViewTextBoxColumn", value);
 			}
 
 		}
@@ -76,7 +76,7 @@ namespace QuadeTia.Vocab.UI.Views
 			}
 			set
 			{
-				setSelectedWordInGridView("explanationDataGridViewTextBoxColumn", value);
+				setGridViewSelectedValue("explanationDataGridViewTextBoxColumn", value);
 			}
 
 		}
@@ -88,23 +88,23 @@ namespace QuadeTia.Vocab.UI.Views
 			}
 			set
 			{
-				setSelectedWordInGridView("exampleSentenceDataGridViewTextBoxColumn", value);
+				setGridViewSelectedValue("exampleSentenceDataGridViewTextBoxColumn", value);
 			}
 		}
 
 		private bool SelectedIsLearned { set
 		{
-			setSelectedWordInGridView("isLearnedDataGridViewCheckBoxColumn", value.ToString());
+			setGridViewSelectedValue("isLearnedDataGridViewCheckBoxColumn", value.ToString());
 		} }
 		
 		private bool SelectedIsFavourite { set
 		{
-			setSelectedWordInGridView("isFavouriteDataGridViewCheckBoxColumn", value.ToString());
+			setGridViewSelectedValue("isFavouriteDataGridViewCheckBoxColumn", value.ToString());
 		} }
 		
 		private bool SelectedIsIgnored { set
 		{
-			setSelectedWordInGridView("isIgnoredDataGridViewCheckBoxColumn", value.ToString());
+			setGridViewSelectedValue("isIgnoredDataGridViewCheckBoxColumn", value.ToString());
 		} }
 
 		#region Dictionary
@@ -500,7 +500,7 @@ namespace QuadeTia.Vocab.UI.Views
 		/// </summary>
 		/// <param name="cellName"></param>
 		/// <param name="content"></param>
-		private void setSelectedWordInGridView(string cellName, string content)
+		private void setGridViewSelectedValue(string cellName, string content)
 		{
 			if (dictionaryDataGridView.SelectedRows.Count == 0)
 				return;
