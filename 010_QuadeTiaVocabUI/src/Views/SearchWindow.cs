@@ -415,8 +415,7 @@ namespace QuadeTia.Vocab.UI.Views
 		{
 			if (string.IsNullOrWhiteSpace(txtKeyWord.Text))
 				return;
-			var words = (_myDictionaryService.SearchDictionaryForWord(txtKeyWord.Text));
-			dictionaryBindingSource.DataSource = words;
+			dictionaryBindingSource.DataSource = _myDictionaryService.SearchDictionaryForWord(txtKeyWord.Text);
 		}
 
 		private void toolStripComboBoxVoices_SelectedIndexChanged(object sender, EventArgs e)
