@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using System.Globalization;
 using System.Speech;
 using System.Speech.Synthesis;
+using QuadeTia.Vocab.SharedResources;
 using QuadeTia.Vocab.Tiers_Hub;
 using QuadeTia.Vocab.UI.MDIFramework;
 using QuadeTia.Vocab.UI.UILogic;
@@ -477,7 +478,7 @@ namespace QuadeTia.Vocab.UI.Views
                 if (rdoNoAnswer.Checked)
                 {
                     if (questionBindingSource.Position >= 0)
-                        questions[questionBindingSource.Position].CandidatesAnswer = "Not Answered";
+                        questions[questionBindingSource.Position].CandidatesAnswer = TestResources.text_NotAnswered;
                 }
             }
         }
